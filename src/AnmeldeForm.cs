@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ClassLibrary2;
 using Microsoft.WindowsCE.Forms;
 using System.Security.Cryptography;
 using Ionic.Zip;

@@ -4,7 +4,6 @@ using System.IO.Ports;
 using System.Windows.Forms;
 
 using InTheHand.Net.Sockets;
-using InTheHand.Net.Ports;
 
 
 namespace NorvoRio

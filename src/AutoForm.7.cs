@@ -10,25 +10,6 @@ namespace NorvoRio
 {
     public partial class AutoForm : Form
     {
-        private const int TEXT_BOX_HIGHT = 35;
-        private static string ident_nr_save;
-        private Panel panel_auswahl;
-        private Label label_ident_nr;
-        private TextBox textBox_ger_ident_nr;
-        private ComboBox comboBox_ger_pr_ablauf;
-        private Panel panel_new_kunde;
-        private ComboBox comboBox_ident_nr;
-        private ComboBox comboBox_kunde;
-        private Panel panel_vde_auswahl;
-        private ComboBox comboBox_datenbank;
-        private ComboBox comboBox_ger_bezeichnung;
-        private ComboBox comboBox_ger_hersteller;
-        private ComboBox comboBox_ger_abteilung;
-        private ListView listView_ident_nr;
-        private System.ComponentModel.IContainer components;
-        private static string key_eing_str;
-        public static string akt_ident_nr;
-        public static bool db_neu_eingelesen = false;
 
         //-------------------------------------------------------
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Data.SQLite;
 using System.Drawing;
-using Keyboard;
 using Ionic.Zip;
 
 namespace NorvoRio

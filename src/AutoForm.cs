@@ -7,10 +7,7 @@ namespace NorvoRio
     using System.Threading;
     using Microsoft.Win32;
     using InTheHand.Net.Sockets;
-    using ClassLibrary2;
-    using Remotec_S710_Printer;
     using Ionic.Zip;
-    using NativeI2C;
 
     public partial class AutoForm : Form
     {

@@ -5,9 +5,7 @@ namespace NorvoRio
     using System.Text;
     using System.Data;
     using System.Windows.Forms;
-    using ClassLibrary2;
     using NorvoRio;
-    using ProgressBar_NS;
 
     /// <summary>
     /// Beschreibung der Klasse CDaten

@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Windows.Forms;
 
-using NorvoRio.messboxes;
 
 namespace NorvoRio
 {

@@ -5,7 +5,6 @@ using System.Data;
 using System.Resources;
 using System.Runtime.InteropServices;
 using Microsoft.WindowsCE.Forms;
-using ClassLibrary2;
 
 namespace NorvoRio
 {

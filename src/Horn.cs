@@ -1,4 +1,3 @@
-using SystemUtil;
 
 namespace NorvoRio
 {

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.IO;
-using NorvoRio.Texte;
-using Telveren_ST755;
 using System.IO.Ports;
 
 

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Data;
 using System.Globalization;
 using System.Diagnostics;
-using NativeI2C;
 using Microsoft.WindowsCE.Forms;
 using InTheHand.Net;
 

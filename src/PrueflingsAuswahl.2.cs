@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
-using TelverenInstrumenteTest;
 using System.Text;
 
 namespace NorvoRio
@@ -14,7 +13,6 @@ namespace NorvoRio
         private string save_abteilung = "";
         private uint save_pruefintervall = 0;
         private object thisLock = new Object();
-        private System.ComponentModel.IContainer components = null;
 
         public PrueflingsAuswahl()
         {

@@ -8,7 +8,6 @@ using System.Data.SQLite;
 using Microsoft.Win32;
 using InTheHand.Net;
 using InTheHand.Net.Sockets;
-using InTheHand.Net.Ports;
 using InTheHand.Net.Bluetooth;
 using Ionic.Zip;
 using Microsoft.WindowsCE.Forms;
@@ -20,7 +19,6 @@ namespace NorvoRio
         private const int CB_GETDROPPEDSTATE = 0x0157;
         private const int CB_SHOWDROPDOWN = 0x014F;
         public static bool change_db_daten;
-        public static bool db_neu_eingelesen;
 
 
         private DialogResult SaveGerDaten()

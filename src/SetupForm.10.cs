@@ -3,11 +3,9 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using Zusatzberechnung;
 using Ionic.Zip;
 using System.Data;
 using System.Drawing.Printing;
-using Converter;
 
 namespace NorvoRio
 {
@@ -17,9 +15,6 @@ namespace NorvoRio
     public partial class SetupForm : Form
     {
         #region ************************ interne Daten ****************************
-        public  static String               akt_ident_nr            = "";        
-        public  static bool                 change_db_daten         = false;
-        public  static bool                 db_neu_eingelesen       = false;           
         #endregion
 
 

@@ -6,7 +6,6 @@ using Microsoft.WindowsCE.Forms;
 using System.Data;
 using System.Data.SQLite;
 using InTheHand.Net.Sockets;
-using ClassLibrary2;
 
 namespace NorvoRio
 {
@@ -14,10 +13,7 @@ namespace NorvoRio
     {
         #region Declaration
 
-        private static string key_eing_str;
-        public static string akt_ident_nr;
 
-        public static bool db_neu_eingelesen;
 
         #endregion Declaration
 

@@ -5,7 +5,6 @@ using System.Data;                              /* zugriff auf DataTable */
 using System.Data.SQLite; //fuer Datenbank-Zugriff
 using System.Windows.Forms;
 using System.Drawing;
-using ClassLibrary2;
 
 namespace NorvoRio
 {
@@ -14,18 +13,12 @@ namespace NorvoRio
         String eing_text = "";
         string comboBox_eing_text = "";
 
-        string test_kenn = null;
-        string save_panel_name = null;
         Boolean form_in_aktion = false;
 
-        Boolean copy_vorgang = false;
 
-        UInt64 selekt_maske_pr_ablauf = 0;
 
-        Int64 benutzer_index = 0;
         int index_com_einst = 0;
         Boolean button_neues_geraet = false;
-        Boolean button_neuer_pr_ablauf = false;
 
         DateTime date_time_save = DateTime.MinValue;
         string save_abteilung = "";
@@ -37,7 +30,6 @@ namespace NorvoRio
         //Kunden-Kundendaten
         KundenDat setup_kundenDat = new KundenDat();
         KundenDat save_kundenDat = new KundenDat();
-        public Int64 save_pr_ablauf_index = 0;
 
         private System.ComponentModel.IContainer components = null;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using NorvoRio.mycode;
 
 namespace NorvoRio
 {
@@ -10,9 +9,7 @@ namespace NorvoRio
     {
 
 
-        public static bool change_db_daten;
 
-        public static bool db_neu_eingelesen;
 
         ~SetupForm()
         {

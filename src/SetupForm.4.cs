@@ -3,7 +3,6 @@ using System.Data;
 using InTheHand.Net;
 using System.Windows.Forms;
 using Ionic.Zip;
-using NorvoRio.Textdatenbank;
 using System.IO.Ports;
 
 namespace NorvoRio

@@ -700,45 +700,6 @@ namespace NorvoRio
         private bool button_neuer_pr_ablauf = false;
         public long save_pr_ablauf_index;
 
-        private System.Windows.Forms.TabControl tabSetup;
-        private System.Windows.Forms.ProgressBar progressBar_kalibr;
-        private System.Windows.Forms.Label label_fortschrittanzeige;
-        private System.Windows.Forms.Panel panel_pr_ablauf;
-        private System.Windows.Forms.Panel panel_setup_auswahl;
-        private System.Windows.Forms.Panel panel_system_setup1;
-        private System.Windows.Forms.Panel panel_db_setup;
-        private System.Windows.Forms.ComboBox comboBox_kunde;
-        private System.Windows.Forms.ComboBox comboBox_ident_nr;
-        private System.Windows.Forms.ComboBox comboBox_ger_pr_ablauf;
-        private System.Windows.Forms.Button button_new_kunde;
-        private System.Windows.Forms.Button button_new_datenbank;
-        private System.Windows.Forms.Button button_new_ger;
-        private System.Windows.Forms.Panel panel_system_setup2;
-        private System.Windows.Forms.Panel panel_prueffirma;
-        private System.Windows.Forms.TextBox textBox_prueffirma_auftrag;
-        private System.Windows.Forms.TextBox textBox_prueffirma_ort;
-        private System.Windows.Forms.TextBox textBox_prueffirma_firma;
-        private System.Windows.Forms.TextBox textBox_anz_pruefl;
-        private System.Windows.Forms.TextBox textBox_ger_anz_leiter;
-        private System.Windows.Forms.Panel panel_new_pr_ablauf;
-        private System.Windows.Forms.ComboBox comboBox_pr_ablauf;
-        private System.Windows.Forms.Label label_pr_ablauf;
-        private System.Windows.Forms.TextBox textBox_pr_ablauf;
-        private System.Windows.Forms.Panel panel_vde_auswahl;
-        private System.Windows.Forms.Panel panel_sk_auswahl;
-        private System.Windows.Forms.Button button_pr_ablauf_sk3;
-        private System.Windows.Forms.DateTimePicker dateTimePicker_datum_messwert;
-        private System.Windows.Forms.Label label_datum_messwert;
-        private System.Windows.Forms.Label label_pruef_datum;
-        private System.Windows.Forms.ComboBox comboBox_pruef_datum;
-        private System.Windows.Forms.Panel panel_hersteller_dat;
-        private System.Windows.Forms.ComboBox comboBox_datenbank;
-        public System.Windows.Forms.CheckBox checkBox_kabelkalibr;
-        private System.Windows.Forms.Panel panel_benutzer;
-        private System.Windows.Forms.TextBox textBox_pruefer_passwort;
-        private System.Windows.Forms.TextBox textBox_pruefer_nachname;
-        private System.Windows.Forms.TextBox textBox_pruefer_vorname;
-        private System.Windows.Forms.ComboBox comboBox_pruefer_benutzer;
 
         #endregion
 

@@ -9,10 +9,6 @@ namespace NorvoRio
 	/// </summary>
 	public partial class TestForm : System.Windows.Forms.Form
 	{
-        private GradientFilledButton gradientFilledButton_back;
-        private GradientFilledButton gradientFilledButton_pause;
-        private System.Windows.Forms.Label label_test_unterbr;
-        private string test_kenn;
         /// <summary>
         /// This is set and read only through SetTestGestartet and GetTestGestartet, which take
         /// thisLock.

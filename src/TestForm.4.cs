@@ -8,41 +8,6 @@ namespace NorvoRio
 {
     public partial class TestForm : Form
     {
-        private const int INTERV_ABFR_MESS_WERTE = 250;           // Abfrageschleifen-Intervall für Messwerte in ms
-
-        private float i_zange;                           // für Eingabe des Stromzangenwandlers bei PE- und Funktionstest
-        private float i_zange_peak;
-
-        private TextBox mw_textBox1;
-        private TextBox mw_textBox3;
-        private TextBox mw_textBox2;
-        private TextBox mw_textBox4;
-        private TextBox mw_textBox6;
-        private GradientFilledButton gradientFilledButton_stop;
-        private GradientFilledButton gradientFilledButton_start;
-        private GradientFilledButton gradientFilledButton_save;
-        private GradientFilledButton gradientFilledButton_back;
-        private Label label_test_unterbr;
-        private TextBox mw_textBox5;
-        private GradientFilledButton gradientFilledButton_eingabe;
-        private TextBox mw_textBox7;
-        private TextBox mw_textBox10;
-        private TextBox mw_textBox9;
-        private TextBox mw_textBox8;
-        private TextBox gw_textBox9;
-        private TextBox gw_textBox8;
-        private CheckBox checkBox_funkt_ok;
-        private TextBox maxw_textBox3;
-        private TextBox maxw_textBox2;
-        private TextBox maxw_textBox1;
-
-        private string test_kenn;
-        private bool i_zange_eingegeben;
-        private int test_zeit_count = 0;		// Überlauf des Zählers
-        private bool test_zeit_ueberlauf = false;
-
-        private bool start_unterbrechung = false;
-        private bool messwerte_gelesen = false;
 
 
         #region allgemeine Methoden

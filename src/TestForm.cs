@@ -20,9 +20,6 @@ namespace NorvoRio
         /// Stays null until a test is chosen, so any code reading it before then must handle null.
         /// </summary>
         string test_kenn = null;
-        bool test_gestartet = false;
-        bool test_unterbrochen = false;
-        bool test_abbruch = false;
         public bool kalibr_aktiv = false;
         public bool form_in_aktion = false;
         /// <summary>
@@ -47,11 +44,6 @@ namespace NorvoRio
         bool messwerte_gelesen = false;
         bool Horn_On = false;
 
-        /// <summary>
-        /// Lock object for state shared between the UI thread and any other thread that uses it.
-        /// Every access to that state should take this same lock.
-        /// </summary>
-        private object thisLock = new Object();
 
         private System.Windows.Forms.Panel panel_main_tasten;
         private System.Windows.Forms.Panel messwerte_panel;
@@ -129,7 +121,6 @@ namespace NorvoRio
         private System.Windows.Forms.TextBox maxw_textBox1;
         private System.Windows.Forms.Label label_max_werte;
         private GradientFilledButton gradientFilledButton_error;
-        private System.ComponentModel.IContainer components = null;
 
         #region Constructor / Destructor
         /// <summary>

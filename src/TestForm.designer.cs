@@ -59,21 +59,11 @@ namespace NorvoRio
         #endregion user events
 
         #region constants
-        private const int INTERV_ABFR_MESS_WERTE = 250;
         #endregion constants
 
-        private System.Windows.Forms.TextBox mw_textBox1;
-        private System.Windows.Forms.CheckBox checkBox_funkt_ok;
-        private TextBox maxw_textBox1;
         
-        GradientFilledButton gradientFilledButton_error;
 
-        /// <summary>
-        /// Die zum Testschritt zugehoerige Prueflingskenungsung z.B.: RCD; RLO; ISO
-        /// </summary>
-        string test_kenn;
 
-        bool auswertung_ok;
         
         protected override void Dispose(bool disposing)
         {
