@@ -150,7 +150,7 @@ namespace NorvoRio
 	
 		#region Datenbank
 		public static DateTime MYNULLDATE       = new DateTime(1900,1,1);
-		public static String ApplicationPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase.ToString());
+		public static String ApplicationPath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 		public static String LW_FFSDISK      = @"\FFSDISK";
 		public static String LW_StorageCard  = @"\SDCard";
 		public static String DB_LW           = Konstanten.LW_StorageCard;
