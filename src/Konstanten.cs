@@ -56,6 +56,23 @@ namespace NorvoRio
 		public const int FORM_TEXT_HIGHT = 24;
 		public const int BUTTON_HIGHT = 72;
 		public const int PANEL_HIGHT = 384;
+		public const int BildschirmBreite = SREEN_WIDTH;
+		public const int BildschirmHoehe = SREEN_HIGHT;
+		public const int SETUP_BUTTON_HIGHT = SetupForm.SETUP_BUTTON_HIGHT;
+		public const int SETUP_BUTTON_WIGHT = SetupForm.SETUP_BUTTON_WIGHT;
+		public const int SETUP_BUTTON_ABST_HORIZ = SetupForm.SETUP_BUTTON_ABST_HORIZ;
+		public const int SETUP_BUTTON_ABST_VERT = SetupForm.SETUP_BUTTON_ABST_VERT;
+		public const int Bottom_Button_YPos = BildschirmHoehe - SETUP_BUTTON_HIGHT;	// Oberkante der Tastenleiste: 408
+		public const int TEXT_BOX_HIGHT = 35;
+
+		/// <summary>
+		/// Bits of sl_status. IO marks the automatic test sequence (SysConst.AUTO_TEST_ON), which
+		/// AutoForm sets before each pass.
+		/// </summary>
+		public enum Statusmeldung
+		{
+			IO = SysConst.AUTO_TEST_ON,
+		}
 
 		public struct ConstPcPort
 		{

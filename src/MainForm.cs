@@ -29,6 +29,138 @@ namespace NorvoRio
         public const int FUNK_BUTTON_WIDTH = 128;
         public const int FUNK_BUTTON_ABST = 6;
 
+        // Bits des Status-Blocks (SteuerDat) vom Messteil
+        public const UInt16 Normalzustand = SysConst.TEST_AKTIV;        // sys_status: Messung laeuft
+        public const UInt16 Wiederholung = SysConst.MESSBER_ON;         // sys_status: Messstelle kontaktiert (Wiederholungsmessung)
+        public const byte AutomatenLauf = SysConst.AUTO_TEST_ON;        // sl_status: automatischer Pruefablauf
+        public const byte DC_minus = SysConst.MESS_POL;                 // sl_status: umgepolt (N-L)
+        public const byte iZANGE = SysConst.MESS_I_ZANGE_ON;            // mess_status: Stromzange
+        public const byte HYSTERESE = 0x40;                             // mess_status: Anzeige unter der Messschwelle
+        public const byte DC_PLUS_MINUS = 0x80;                         // mess_status: Polaritaet wechselt selbsttaetig
+        public const byte L_PE = SysConst.SKL_1_ON;                     // skl_status: Leitung mit PE (SK1)
+        public const byte Riso_Pp_Pe_m = SysConst.PRIM_PE_ON;           // riso_status: RISO-1 Primaer-PE
+        public const byte Riso_Ps_Pe_m = SysConst.SEK_PE_ON;            // riso_status: RISO-2 Sekundaer-PE
+        public const byte Riso_Pp_Ps_m = SysConst.PRIM_SEK_ON;          // riso_status: RISO-3 Primaer-Sekundaer
+        public const byte Riso_Ps_In = SysConst.KALTG_PE_ON;            // riso_status: RISO-4
+        public const byte U_vers_Over_Limit = 0x01;                     // err_status
+        public const byte U_vers_Over_Error = 0x02;                     // err_status
+        public const byte L_N_Error = 0x04;                             // err_status
+
+        // rcd_status (SteuerDat)
+        public const UInt32 RCD_Test_on = SysConst.RCD_ON;
+        public const UInt32 RCD_Gleich = SysConst.PULS_NEG_ON;
+        public const UInt32 RCD_S = SysConst.RCD_TIME_ON;
+        public const UInt32 RCD_D_1_2I = SysConst.RCD_I_HALB_ON;
+        public const UInt32 RCD_D_1I = SysConst.RCD_I_1_ON;
+        public const UInt32 RCD_D_5I = SysConst.RCD_I_5_ON;
+        public const UInt32 RCD_D_Taste_on = SysConst.RCD_TASTE_ON;
+        public const UInt32 RCD_F_B = SysConst.RCD_L_TEST_ON;
+        public const UInt32 RCD_F_A = SysConst.RCD_N_TEST_ON;
+        public const UInt32 RCD_Test_ohne_Sonde = SysConst.RCD_SONDE_TEST_ON;
+        public const UInt32 RCD_B = SysConst.PRCD_2_POL_ON;
+        public const UInt32 RCD_EV = SysConst.PRCD_3_POL_ON;
+        public const UInt32 RCD_1000_S = SysConst.PRCD_K_ON;
+        public const UInt32 RCD_B_Plus = SysConst.PRCD_S_ON;
+        public const UInt32 RCD_F = SysConst.PRCD_S_PL_ON;
+        public const UInt32 RCD_Typ_S = SysConst.PRCD_S_ON;
+        // rcd_status (RCDMwDat): Ergebnis der Funktionspruefungen
+        public const UInt32 RCD_FunktionOK = SysConst.MW_RCD_TASTE_OK;
+        public const UInt32 RCD_EV_FunktionOK = SysConst.MW_RCD_L_OK;
+        public const UInt32 RCD_F_FunktionOK = SysConst.MW_RCD_N_OK;
+        public const UInt32 RCD_Plus_Min_FunktionOK = SysConst.MW_RCD_PE_OK;
+        public const UInt32 RCD_FunktionOK_1_2I = SysConst.MW_RCD_SONDE_OK;
+
+        // Pruefablauf des Geraets (pr_ablauf)
+        public const ulong P_SL_RCD = ConstPruefablauf.PRCD_S;
+        public const ulong P_SL_RCD_NAMUR = ConstPruefablauf.PRCD_S_PL;
+        public const ulong P_SL_SKL = ConstPruefablauf.PRCD_3_POL;
+        public const ulong P_SL3_IABL_IFEHLER_UVERS = ConstPruefablauf.MASKE_CLEAR_RCD;
+        // Systemeinstellung
+        public const ulong P_ON_WIEDERHOLUNG = ConstGerEinstellung.TEST_WIEDERHOLUNG_ON;
+        public const ulong P_ON_NAMUR_FUNKTION = ConstGerEinstellung.RSL_TEST_WIEDERHOLUNG_ON;
+
+        /// <summary>
+        /// Bits of a step in the device's test sequence (pr_ablauf, pr_ablauf_not_ok,
+        /// pr_ablauf_getestet), the same bits as ConstPruefablauf. Where a test has variants the
+        /// status bit 1, 2, 4, 8 of the measurement picks the first, second, third or fourth bit.
+        /// </summary>
+        public enum test_enum : ulong
+        {
+            SICHTK_INDEX = ConstPruefablauf.SICHK,
+            DURCHGANG = ConstPruefablauf.ANSCHL_TEST,
+            RSL = ConstPruefablauf.RPE_200,                             // 200 mA
+            RSL_VOLTAGE = ConstPruefablauf.RPE_10,                      // 10 A
+            RISO = ConstPruefablauf.RISO_PRIM_PE,
+            RISO_ERROR_WRITE = ConstPruefablauf.RISO_SEK_PE,
+            RISO_ERROR_VOLT = ConstPruefablauf.RISO_PRIM_SEK,
+            RISO_ERROR_LOW_CHARGE = ConstPruefablauf.RISO_KALTG_PE,
+            IPE = ConstPruefablauf.IPE_DIFF,
+            IPE_HIGH = ConstPruefablauf.IPE_DIR,
+            IPE_MESS_VORBEI = ConstPruefablauf.IPE_DIR,
+            IPE_LOW = ConstPruefablauf.IPE_ERS,
+            IPE_MESS_DIFF_HIGH = ConstPruefablauf.IPE_ERS,
+            IPE_ERROR_WRITE = ConstPruefablauf.IPE_ZANGE,
+            IBER = ConstPruefablauf.IBER_DIFF,
+            IBER_TEST = ConstPruefablauf.IBER_DIFF,
+            IBER_TEST_HIGH = ConstPruefablauf.IBER_DIR,
+            IBER_MESS_VORBEI = ConstPruefablauf.IBER_DIR,
+            IBER_TEST_LOW = ConstPruefablauf.IBER_ERS,
+            IBER_MESS_DIFF_HIGH = ConstPruefablauf.IBER_ERS,
+            IBER_ERROR_WRITE = ConstPruefablauf.IBER_ZANGE,
+            IABL = ConstPruefablauf.IABL_DIFF,
+            IABL_HIGH = ConstPruefablauf.IABL_DIR,
+            IABL_MESS_VORBEI = ConstPruefablauf.IABL_DIR,
+            IABL_LOW = ConstPruefablauf.IABL_ERS,
+            IABL_MESS_DIFF_HIGH = ConstPruefablauf.IABL_ERS,
+            IABL_ERROR_WRITE = ConstPruefablauf.IABL_ZANGE,
+            FUNKTION = ConstPruefablauf.FUNKT_DIFF,
+            FUNKTION_ERROR_WRITE = ConstPruefablauf.FUNKT_ZANGE,
+            KABEL = ConstPruefablauf.KABEL,
+            PELV = ConstPruefablauf.PELV,
+            STANDART_SKL = ConstPruefablauf.SK_1,
+            STANDART_SKL_ERROR_LOW_PORTABLE = ConstPruefablauf.SK_2,
+            STANDART_SKL_ERROR_SKL = ConstPruefablauf.SK_3,
+            PABL_HIGH = ConstPruefablauf.PABL_DIR,
+            PABL_MESS_VORBEI = ConstPruefablauf.PABL_DIR,
+            PABL_ERROR_WRITE = ConstPruefablauf.PABL_ERS,
+            PH2 = ConstPruefablauf.BF,
+            PH3 = ConstPruefablauf.CF,
+            SCHWEISS = ConstPruefablauf.UA_SCHW,
+            PRUEFUNG_RCD = ConstPruefablauf.PRCD_AC,
+            WAHL_TYP = ConstPruefablauf.PRCD_A,
+            WAHL_KLASSE = ConstPruefablauf.PRCD_F,
+            WAHL_VIELFACH = ConstPruefablauf.PRCD_B,
+            WAHL_UNIVERSAL = ConstPruefablauf.PRCD_B_PL,
+            WAHL_STROM = ConstPruefablauf.PRCD_2_POL,
+            WAHL_AUSLOESE_STROM = ConstPruefablauf.PRCD_3_POL,
+            WAHL_BERUEHRUNGSSPANNUNG = ConstPruefablauf.PRCD_K,
+            WAHL_WIDERSTAND = ConstPruefablauf.PRCD_S,
+            WAHL_AUSLOESE_WIDERSTAND = ConstPruefablauf.PRCD_S_PL,
+            IBER_AUSGANG = ConstPruefablauf.IBER_AUSG,
+        }
+
+        /// <summary>
+        /// Values of setup_parameter when SetupForm is opened from AutoForm. They follow the
+        /// SetupKennung values 0..6; SetupForm acts on 1 (limit values), 5 (database) and 6 (extra
+        /// tests) only, so these open its selection page.
+        /// </summary>
+        public enum SetupAnwahl
+        {
+            AUTO_FORM = 7,
+            NEUES_GERAET = 8,
+            GERAETE_DATEN = 9,
+        }
+
+        /// <summary>
+        /// Topics of HilfeForm (HilfeKennung) opened from the Info button of AutoForm.
+        /// </summary>
+        public enum HiftextZeilen
+        {
+            PM = (int)HilfeKennung.AUTO_MESS,
+            SETUP_NEW_GERAET = (int)HilfeKennung.NEW_PRUEFLING,
+            SETUP_KUNDEN_EINGABE = (int)HilfeKennung.KUNDEN_AUSWAHL,
+        }
+
         // WatchDog
         public static DateTime low_batt_timer;
         public static IntPtr m_hwndWatchDog;

@@ -6,6 +6,74 @@ namespace NorvoRio
 
     public partial class TestForm : Form
     {
+        /// <summary>
+        /// Measured-value blocks: the id ReadDaten requests (ST_Ausw_Protokoll, NachKennerConst) and,
+        /// as second argument, the acknowledge bit it waits for (Nachrichten_ok, NachKennerOkConst),
+        /// the same pairs TestForm.6 clears with ClrNachrOK. The payload lengths are those of the
+        /// Daten.Write*MwDat method that parses the reply.
+        /// </summary>
+        private const byte _UnitID_RSL = (byte)ST_Ausw_Protokoll.sRead_RSL;                     // RSLMwDat, 40 Bytes
+        private const ulong _MesswertblockLaenge_RSL = (ulong)Nachrichten_ok.nOK_RSL;
+        private const byte _UnitID_RIso = (byte)ST_Ausw_Protokoll.sRead_RIso;                   // RIsoMwDat, 76 Bytes
+        private const ulong _MesswertblockLaenge_RIso = (ulong)Nachrichten_ok.nOK_RIso;
+        private const byte _UnitID_IABL = (byte)ST_Ausw_Protokoll.sRead_IABL;                   // IABLMwDat, 56 Bytes (IPE, IABL)
+        private const ulong _MesswertblockLaenge_IABL = (ulong)Nachrichten_ok.nOK_IABL;
+        private const byte _UnitID_PABL = (byte)ST_Ausw_Protokoll.sRead_PABL;                   // PABLMwDat, 56 Bytes
+        private const ulong _MesswertblockLaenge_PABL = (ulong)Nachrichten_ok.nOK_PABL;
+        private const byte _UnitID_IBer = (byte)ST_Ausw_Protokoll.sRead_IB;                     // IBMwDat, 56 Bytes
+        private const ulong _MesswertblockLaenge_IBer = (ulong)Nachrichten_ok.nOK_IB;
+        private const byte _UnitID_AusgIBer = (byte)ST_Ausw_Protokoll.sRead_IBAusg;             // IBAusgMwDat, 56 Bytes
+        private const ulong _MesswertblockLaenge_AusgIBer = (ulong)Nachrichten_ok.nOK_IBAusg;
+        private const byte _UnitID_Funkt = (byte)ST_Ausw_Protokoll.sRead_Netzteil;              // FunktMwDat, 92 Bytes
+        private const ulong _MesswertblockLaenge_Funkt = (ulong)Nachrichten_ok.nOK_Funktion;
+        private const byte _UnitID_PELV = (byte)ST_Ausw_Protokoll.sRead_RPE;                    // PelvMwDat, 40 Bytes (PELV, Schweiss)
+        private const ulong _MesswertblockLaenge_PELV = (ulong)Nachrichten_ok.nOK_Pelv;
+        private const byte _UnitID_RCD = (byte)ST_Ausw_Protokoll.sRead_RCD;                     // RCDMwDat, 75 Bytes
+        private const ulong _MesswertblockLaenge_RCD = (ulong)Nachrichten_ok.nOK_RCD;
+        private const byte _UnitID_Kabel = (byte)ST_Ausw_Protokoll.sRead_Kabel;                 // KabelMwDat, 53 Bytes
+        private const ulong _MesswertblockLaenge_Kabel = (ulong)Nachrichten_ok.nOK_Kabel;
+        private const byte _UnitID_Durchg = (byte)ST_Ausw_Protokoll.sRead_Durchgang;            // DurchGangMwDat, 28 Bytes (Durchg, VerbrSpg)
+        private const ulong _MesswertblockLaenge_Durchg = (ulong)Nachrichten_ok.nOK_DurchGang;
+        private const byte _UnitID_LNPE = (byte)ST_Ausw_Protokoll.sRead_ShortLN_PE;             // ShortLN_PEMwDat, 28 Bytes
+        private const ulong _MesswertblockLaenge_LNPE = (ulong)Nachrichten_ok.nOK_ShortLN_PE;
+        private const byte _UnitID_SpgPENetz = (byte)ST_Ausw_Protokoll.sRead_CtrMess;           // Ctr_Mess_MwDat, 40 Bytes
+        private const ulong _MesswertblockLaenge_SpgPENetz = (ulong)Nachrichten_ok.nOK_CtrMess;
+
+        /// <summary>
+        /// Readings at or above these values get the over-range prefix. The cable is measured over
+        /// the RSL path, so its end of range is that of RSL (RSLConst.GW_RSL_MAX, 30 Ω).
+        /// </summary>
+        private const float _MW_MAX_WERT_kabel_rleitung = RSLConst.GW_RSL_MAX;
+        private const float _MW_MAX_WERT_kabel_r_l = RSLConst.GW_RSL_MAX;
+        private const float _MW_MAX_WERT_kabel_r_n = RSLConst.GW_RSL_MAX;
+        private const float _MW_MAX_WERT_kabel_r_pe = RSLConst.GW_RSL_MAX;
+        private const string _GreatherThanString = ">";
+        private const string _LessThanString = "<";
+
+        /// <summary>
+        /// Continuity limits in the units of DurchGangMwDat: mw_durchg_r in kΩ (InfoForm treats
+        /// r &lt; 0.01 as a short and r &gt;= 100 as no load), mw_durchg_u in V (PelvConst.GW_UPEAK).
+        /// </summary>
+        private const float _GW_DURCHG_SL_MIN = 0.01f;
+        private const float _GW_DURCHG_SPANN_MAX = PelvConst.GW_UPEAK;
+        /// <summary>
+        /// Setting bit "short test" (ConstGerEinstellung.SYS_SHORT_TEST_ON): only then the
+        /// continuity resistance is judged against _GW_DURCHG_SL_MIN.
+        /// </summary>
+        private const ulong P_ON_DURCHG_VERBR_GRENZWERT = ConstGerEinstellung.SYS_SHORT_TEST_ON;
+
+        /// <summary>
+        /// Width of the pass/fail panel placed at x = 500 on the 640 px screen.
+        /// </summary>
+        private const int Pass_Fail_Anzeige_Breite = 140;
+
+        /// <summary>
+        /// kabel_status values (KabelConst.KABEL_*).
+        /// </summary>
+        private struct KABEL
+        {
+            public const byte K_VERPOLT = KabelConst.KABEL_VERPOLT;
+        }
 
         /// <summary>
         /// Runs once per measurement cycle for the test named by test_kenn. While Normalzustand is
