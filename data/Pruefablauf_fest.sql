@@ -2,6 +2,14 @@
 -- Grenzwerte, linked by Grenzwerte.Pruefung_Index = Pruefung.Pruefung_ID). Built by the build
 -- with sqlite3 into the program folder. Read by src/DatenBank.2.cs and src/DatenBank.6.cs;
 -- the name column is Pruefung_Name, or Pruefung_Name_EN for the en-GB/AU/NZ locales.
+-- AutoForm and the save dialog list a sequence when (Pruefung_Ablauf & mask) == mask, the mask
+-- being the standard bit | protection-class bit (| connection-test bit from the test panel).
+-- Bits used (SetupForm.11.cs SetPruefAblauf, AutoForm.4.cs PruefAblauf, AutoForm.5.cs):
+--   0 visual inspection, 1 connection test, 2 RPE 200 mA, 4 RISO-1, 5/7 IPE differential/
+--   alternative, 10/11 IBer direct/alternative, 13/14 IABL differential/direct, 17 function test,
+--   19 extension cable, 21/22/23 protection class I/II/III, 24 VDE 0701-0702, 25 VDE 0751,
+--   26 PABL direct, 28 BF, 29 CF, 30 RISO-2, 31 RISO-3, 32 VDE 0544, 33 welding no-load voltage,
+--   34/35 PRCD type AC/A, 45 PRCD 30 mA, 49 welding-circuit touch current.
 
 BEGIN TRANSACTION;
 
@@ -102,8 +110,8 @@ INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN,
 INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (2, 2, 'VDE 0701-0702 SK I Ersatzableitstrom', 'VDE 0701-0702 PC I alternative leakage', 19005591, 0);  -- 0x1220097
 INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (3, 3, 'VDE 0701-0702 SK I mit Berührungsstrom', 'VDE 0701-0702 PC I with touch current', 19006519, 0);  -- 0x1220437
 INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (4, 4, 'VDE 0701-0702 Verlängerungsleitung', 'VDE 0701-0702 extension cable', 19398679, 0);  -- 0x1280017
-INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (5, 5, 'VDE 0701-0702 PRCD Typ AC 30 mA', 'VDE 0701-0702 PRCD type AC 30 mA', 17609384787991, 0);  -- 0x100401200017
-INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (6, 6, 'VDE 0701-0702 PRCD Typ A 30 mA', 'VDE 0701-0702 PRCD type A 30 mA', 17626564657175, 0);  -- 0x100801200017
+INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (5, 5, 'VDE 0701-0702 PRCD Typ AC 30 mA', 'VDE 0701-0702 PRCD type AC 30 mA', 35201570832407, 0);  -- 0x200401200017
+INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (6, 6, 'VDE 0701-0702 PRCD Typ A 30 mA', 'VDE 0701-0702 PRCD type A 30 mA', 35218750701591, 0);  -- 0x200801200017
 INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (7, 7, 'VDE 0701-0702 SK II', 'VDE 0701-0702 PC II', 21103635, 0);  -- 0x1420413
 INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (8, 8, 'VDE 0701-0702 SK II Ersatzableitstrom', 'VDE 0701-0702 PC II alternative leakage', 21104659, 0);  -- 0x1420813
 INSERT INTO Pruefung (Pruefung_ID, Pruefung_Nr, Pruefung_Name, Pruefung_Name_EN, Pruefung_Ablauf, Ungueltig) VALUES (9, 9, 'VDE 0701-0702 SK III', 'VDE 0701-0702 PC III', 25165843, 0);  -- 0x1800013

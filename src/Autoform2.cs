@@ -636,11 +636,11 @@ namespace NorvoRio
         {
             if ((e.KeyChar == Convert.ToChar(13)) || (e.KeyChar == Convert.ToChar(10)))
             {
-                this.key_eing_str = this.key_eing_str.Trim();
+                key_eing_str = key_eing_str.Trim();
             }
             else if ((e.KeyChar >= 0x20) && (e.KeyChar < 127))
             {
-                this.key_eing_str = this.key_eing_str + e.KeyChar.ToString();
+                key_eing_str = key_eing_str + e.KeyChar.ToString();
             }
 
         }

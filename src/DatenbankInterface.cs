@@ -493,7 +493,7 @@ namespace NorvoRio
 
                 string file_path = DBSetDatenBankPath(db_name);
 
-                DeleteZuPruefendeSichtPruefunge((int)geraeteDat.geraete_index, file_path);
+                DeleteZuPruefendeSichtPruefunge((uint)geraeteDat.geraete_index, file_path);
 
 
                 for (int i = 0; i < geraeteDat.sicht_pr_pruef.Length; i++)

@@ -91,7 +91,7 @@ namespace NorvoRio
             // textBox_eingabe
             // 
             this.textBox_eingabe.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            this.textBox_eingabe.Font = new System.Drawing.Font("Arial", 20F, System.Drawing.FontStyle.Bold);
+            this.textBox_eingabe.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.textBox_eingabe.Location = new System.Drawing.Point(4, 8);
             this.textBox_eingabe.Name = "textBox_eingabe";
             this.textBox_eingabe.Size = new System.Drawing.Size(632, 40);
@@ -808,7 +808,9 @@ namespace NorvoRio
             this.Controls.Add(this.panel_tasten);
             this.Controls.Add(this.panel_main_tasten);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "EingabeForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Activated += new System.EventHandler(this.EingabeForm_Activated);
             this.panel_tasten.ResumeLayout(false);
             this.panel_main_tasten.ResumeLayout(false);

@@ -49,6 +49,9 @@ namespace NorvoRio
             textBox_eingabe.MaxLength = max_laenge;
             textBox_eingabe.PasswordChar = passwort_zeichen;
             textBox_eingabe.Text = text;
+            // Schreibmarke ans Ende (ohne gesetzte Auswahl markiert der erste Fokus den ganzen Text)
+            textBox_eingabe.SelectionStart = text.Length;
+            textBox_eingabe.SelectionLength = 0;
             textBox_eingabe.BackColor = Color.White;
         }
 

@@ -320,7 +320,7 @@ namespace NorvoRio
                             {
                                 // The array allocated here is replaced by the next assignment, so
                                 // its length plays no part.
-                                Telveren.ST760Lib.Sichtpruefung[] sichtPrfArr = new Telveren.ST760Lib.Sichtpruefung[MainForm.sichtprFrm.GetSichtPrüfungsArray().Length];
+                                Sichtpruefung[] sichtPrfArr = new Sichtpruefung[MainForm.sichtprFrm.GetSichtPrüfungsArray().Length];
                                 sichtPrfArr = MainForm.sichtprFrm.GetSichtPrüfungsArray();
 
                                 uint[] UilSichtPruefOk = new uint[sichtPrfArr.Length];

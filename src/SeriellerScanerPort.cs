@@ -15,8 +15,8 @@ namespace NorvoRio
     public class SeriellerScanerPort : IDisposable
     {
         /// <summary>
-        /// No code here creates this port or subscribes the handlers below. It must be assigned
-        /// before any member other than the constructor is used.
+        /// Created with its handlers in the constructor from the scanner port settings of IniConfig;
+        /// opened by MainForm.InitRS232Port (system setting bit 256) or InitScanerPort.
         /// </summary>
         private SerialPort SerScanerPort;
     
@@ -31,7 +31,10 @@ namespace NorvoRio
             try
             {
                 Program.frmSplash.IncProgressBar();
-
+                SerScanerPort = new SerialPort(IniConfig.PortNameScanerPort, IniConfig.BaudrateScanerPort, IniConfig.ParityScanerPort, IniConfig.DatenBitsScanerPort, IniConfig.StopBitsScanerPort);
+                SerScanerPort.DataReceived += new SerialDataReceivedEventHandler(OnSerialDataReceived);
+                SerScanerPort.PinChanged += new SerialPinChangedEventHandler(OnSerialPinChanged);
+                SerScanerPort.ErrorReceived += new SerialErrorReceivedEventHandler(OnSerialErrorReceived);
             }
             catch (Exception exp)
             {

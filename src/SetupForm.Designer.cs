@@ -4499,9 +4499,10 @@ namespace NorvoRio
             this.Controls.Add(this.panel_ger);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;
+            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "SetupForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Setup";
-            this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Activated += new System.EventHandler(this.SetupForm_Activated);
             this.Deactivate += new System.EventHandler(this.SetupForm_Deactivate);
             this.Load += new System.EventHandler(this.SetupForm_Load);

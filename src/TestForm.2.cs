@@ -7,6 +7,38 @@ namespace NorvoRio
     public partial class TestForm : Form
     {
         /// <summary>
+        /// Status bits of SteuerDat as SysConst (NachKennerStData.cs) defines them, under the names
+        /// used below.
+        /// </summary>
+        private const byte SK1 = SysConst.SKL_1_ON;                     // skl_status 0x01
+        private const byte SK2 = SysConst.SKL_2_ON;                     // skl_status 0x02
+        private const byte SK3 = SysConst.SKL_3_ON;                     // skl_status 0x04
+        private const byte S_MODE = SysConst.AUTO_TEST_ON;              // sl_status 0x02, Automatenlauf
+        private const byte CAN_RUN_PRDFODER_SCHLEIFE = SysConst.CONTIN_MESS; // sl_status 0x10, Dauermessung
+        private const byte UM_1 = SysConst.ERS_MESS_ON;                 // mess_status 0x04, Ersatzableitstrom (Prüfspannung)
+        private const byte UM_2 = SysConst.MESS_I_ZANGE_ON;             // mess_status 0x08, Stromzange (Wert eingeben)
+        private const byte R2VL_FUNKT = SysConst.SEK_PE_ON;             // riso_status 0x02, RISO-2
+        private const byte R3VL_FUNKT = SysConst.PRIM_SEK_ON;           // riso_status 0x04, RISO-3
+        private const byte R4VL_FUNKT = SysConst.KALTG_PE_ON;           // riso_status 0x08, RISO-4
+        /// <summary>
+        /// rcd_status: the 300 mA rating, for which the second time is taken at 2·IΔn instead of
+        /// 5·IΔn (InfoForm.SetGrenzWerteBox), and the single test steps of the RCD test.
+        /// </summary>
+        private const UInt32 PRUEF_UAB_TIME = SysConst.RCD_300MA_ON;
+        private const UInt32 RCD_FI_TEST_LN = SysConst.RCD_L_TEST_ON;
+        private const UInt32 RCD_FI_TEST_N = SysConst.RCD_N_TEST_ON;
+        private const UInt32 RCD_FI_TEST_LN_N_PE = SysConst.RCD_PE_TEST_ON;
+        private const UInt32 RCD_FI_TEST_N_PE = SysConst.RCD_PE_DURCHG_ON;
+        private const UInt32 RCD_FI_TEST_N_L = SysConst.RCD_SONDE_TEST_ON;
+        /// <summary>
+        /// Bits of IniConfig.SystemEinstellung (ConstGerEinstellung): RSL repetition, which counts
+        /// the measuring points, and the short test.
+        /// </summary>
+        private const ulong SE_EX_SCHL = ConstGerEinstellung.RSL_TEST_WIEDERHOLUNG_ON;
+        private const ulong SE_ZW_KZTEST = ConstGerEinstellung.SYS_SHORT_TEST_ON;
+        private const ulong NACHR_OK_ALL = NachKennerOkConst.CLR_ALL_DAT_OK;
+
+        /// <summary>
         /// Runs on every activation, but the setup block is guarded by form_in_aktion, so fields
         /// are cleared, labels rebuilt and the measurement started only once per run; later
         /// activations just bring the window to the front and pump messages.

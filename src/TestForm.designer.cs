@@ -1083,7 +1083,9 @@ namespace NorvoRio
             this.Controls.Add(this.messwerte_panel);
             this.Controls.Add(this.panel_main_tasten);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
+            this.Location = new System.Drawing.Point(0, 0);
             this.Name = "TestForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Activated += new System.EventHandler(this.TestForm_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.TestForm_Closing);
             this.Deactivate += new System.EventHandler(this.TestForm_Deactivate);

@@ -2,6 +2,8 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 
+namespace NorvoRio
+{
 public class TransparentLabel : Control
 {
     bool bPaintOnce = false;
@@ -114,4 +116,5 @@ public class TransparentLabel : Control
             g.Dispose();
         }
     }
+}
 }
