@@ -546,6 +546,7 @@ namespace NorvoRio
             this.Text = "Kalibrierung";
             this.Activated += new System.EventHandler(this.KalibrierForm_Activated);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.KalibrierForm_Closing);
+            this.Load += new System.EventHandler(this.KalibrierForm_Load);
             this.panel_auswahl.ResumeLayout(false);
             this.panel_messen.ResumeLayout(false);
             this.panel_korr_faktoren.ResumeLayout(false);

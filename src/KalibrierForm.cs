@@ -612,7 +612,20 @@ namespace NorvoRio
 
         #region Form
 
+        private void KalibrierForm_Load(object sender, EventArgs e)
+        {
+            FormStarten();
+        }
+
         private void KalibrierForm_Activated(object sender, EventArgs e)
+        {
+            FormStarten();
+            this.BringToFront();
+            Application.DoEvents();
+        }
+
+        // einmal je Anzeige der Form (Load oder Activated, was zuerst kommt)
+        private void FormStarten()
         {
             if (form_in_aktion == false)
             {
@@ -629,8 +642,6 @@ namespace NorvoRio
                     ShowAuswahl();
                 }
             }
-            this.BringToFront();
-            Application.DoEvents();
         }
 
         private void button_back_Click(object sender, EventArgs e)

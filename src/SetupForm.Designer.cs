@@ -4502,7 +4502,6 @@ namespace NorvoRio
             this.Location = new System.Drawing.Point(0, 0);
             this.Name = "SetupForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-            this.Text = "Setup";
             this.Activated += new System.EventHandler(this.SetupForm_Activated);
             this.Deactivate += new System.EventHandler(this.SetupForm_Deactivate);
             this.Load += new System.EventHandler(this.SetupForm_Load);
