@@ -68,7 +68,6 @@ namespace NorvoRio
             gradientFilledButton_eingabe.Visible = true;
             gradientFilledButton_save.Visible = true;
             gradientFilledButton_polarity.Visible = true;
-            gradientFilledButton_eingabe.Enabled = (AnzahlIstwerte() > 0);
             SetPolarText();
             Application.DoEvents();
         }
@@ -129,6 +128,8 @@ namespace NorvoRio
             }
             if (kalibr_kenn == "Durchg")
                 label_status.Text = "Referenz Durchgang: " + mykalibrdat.ref_durchg.ToString("0.000");
+            // Durchgang hat keinen Istwert
+            gradientFilledButton_eingabe.Enabled = (AnzahlIstwerte() > 0);
 
             panel_auswahl.Visible = false;
             panel_korr_faktoren.Visible = false;
@@ -633,7 +634,9 @@ namespace NorvoRio
                 MainForm.myPcPort.myKalibrForm = this;
                 if (kalibr_gestartet)
                 {
-                    // von MainForm gestartet (Befehl, InitMessPanal und Kalibrierdaten sind gesetzt)
+                    // von MainForm gestartet (Befehl gesendet, kalibr_kenn und mykalibrdat gesetzt);
+                    // mykalibrdat kommt dort erst nach InitMessPanal, daher die Faktoren neu anzeigen
+                    InitMessPanal();
                     timer_messwerte.Enabled = true;
                 }
                 else

@@ -299,6 +299,254 @@ namespace NorvoRio
         }
 
 
+        /// <summary>
+        /// Remembers the text box or combo box that last had focus, so the input key knows which
+        /// one to edit. Only one of the two is ever set. The key buffer starts empty for the new
+        /// field.
+        /// </summary>
+        private void textBox_GotFocus(object sender, EventArgs e)
+        {
+            if (sender is TextBox)
+            {
+                textBoxObj = (TextBox)sender;
+                comboBoxObj = null;
+            }
+            else if (sender is ComboBox)
+            {
+                comboBoxObj = (ComboBox)sender;
+                textBoxObj = null;
+            }
+            key_eing_str = "";
+        }
+
+        /// <summary>
+        /// Opens the on-screen keyboard for the field that last had focus and writes the result
+        /// back. 'N' is used for the number fields (limit values and the numeric device data), 'n'
+        /// for ident numbers and 'A' for all other text.
+        /// </summary>
+        private void button_eingabe_Click(object sender, EventArgs e)
+        {
+            if (MainForm.egFrm == null) MainForm.egFrm = new EingabeForm();
+
+            TextBox myTextBox = textBoxObj;
+            ComboBox myComboBox = comboBoxObj;
+
+            if (myTextBox != null)
+            {
+                MainForm.egFrm.PutInputText(myTextBox.Text, myTextBox.MaxLength, myTextBox.PasswordChar);
+                if (myTextBox.Name.StartsWith("textBox_gw_") ||
+                    myTextBox.Name == textBox_ger_pruefintervall.Name ||
+                    myTextBox.Name == textBox_ger_pnenn.Name ||
+                    myTextBox.Name == textBox_ger_leit_laenge.Name ||
+                    myTextBox.Name == textBox_ger_leit_quersch.Name ||
+                    myTextBox.Name == textBox_ger_anz_leiter.Name ||
+                    myTextBox.Name == textBox_ger_u_ausg.Name ||
+                    myTextBox.Name == textBox_ger_testzeit.Name)
+                    MainForm.egFrm.SetInputForm('N', 0, 0);
+                else if (myTextBox.Name == textBox_ger_ident_nr.Name)
+                    MainForm.egFrm.SetInputForm('n', 0, 0);
+                else
+                    MainForm.egFrm.SetInputForm('A', 0, 0);
+
+                if (MainForm.egFrm.ShowDialog() == DialogResult.OK)
+                {
+                    Application.DoEvents();
+                    myTextBox.Text = MainForm.egFrm.GetInputText;
+                    // Puts the caret after the new text.
+                    myTextBox.SelectionStart = myTextBox.Text.Length;
+                }
+                myTextBox.Focus();
+            }
+            else if (myComboBox != null)
+            {
+                // Department, manufacturer and description are limited to 50 characters; other combo
+                // boxes allow 500.
+                if (myComboBox.Name == comboBox_ger_abteilung.Name ||
+                    myComboBox.Name == comboBox_ger_hersteller.Name ||
+                    myComboBox.Name == comboBox_ger_bezeichnung.Name)
+                    MainForm.egFrm.PutInputText(myComboBox.Text, 50, '\0');
+                else
+                    MainForm.egFrm.PutInputText(myComboBox.Text, 500, '\0');
+
+                if (myComboBox.Name == comboBox_ident_nr.Name)
+                    MainForm.egFrm.SetInputForm('n', 0, 0);
+                else
+                    MainForm.egFrm.SetInputForm('A', 0, 0);
+
+                if (MainForm.egFrm.ShowDialog() == DialogResult.OK)
+                {
+                    Application.DoEvents();
+                    // A new department, manufacturer or description is added to the list and both
+                    // selection forms are told to re-read the database.
+                    if (!myComboBox.Items.Contains(MainForm.egFrm.GetInputText))
+                    {
+                        myComboBox.Items.Add(MainForm.egFrm.GetInputText);
+                        if (myComboBox.Name == comboBox_ger_abteilung.Name ||
+                            myComboBox.Name == comboBox_ger_hersteller.Name ||
+                            myComboBox.Name == comboBox_ger_bezeichnung.Name)
+                        {
+                            PrueflingsAuswahl.db_neu_eingelesen = true;
+                            AutoForm.db_neu_eingelesen = true;
+                        }
+                    }
+                    myComboBox.Text = MainForm.egFrm.GetInputText;
+
+                    // Ident-Nr: vorhandenes Gerät einlesen oder neues anlegen
+                    if (myComboBox.Name == comboBox_ident_nr.Name && panel_db_setup.Visible)
+                    {
+                        akt_ident_nr = MainForm.egFrm.GetInputText;
+                        SetIdentNr(MainForm.egFrm.GetInputText);
+                        return;
+                    }
+                    // Kundenänderung: Ident-Nr neu einlesen
+                    else if (myComboBox.Name == comboBox_kunde.Name)
+                    {
+                        comboBox_Kunde_SelectedIndexChanged(this, e);
+                        return;
+                    }
+                    // Datenbankänderung: Kunde neu einlesen
+                    else if (myComboBox.Name == comboBox_datenbank.Name)
+                    {
+                        comboBox_datenbank_SelectedIndexChanged(this, e);
+                        return;
+                    }
+                }
+                myComboBox.Focus();
+            }
+            else
+                MainForm.myMessageBox.Show(Program.Texte.GetString("msg_str_2"), Program.Texte.GetString("msg_str_caption_3"),
+                                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+        }
+
+        /// <summary>
+        /// Back leaves the visible page for the page it was opened from: the pages of the system
+        /// settings and of the expert area return to their menu, the database pages to the database
+        /// selection, the steps of a new device or test sequence go one step back. From the setup
+        /// menu, and from the limit values when Setup was opened straight on them (setup_parameter
+        /// 1 or 6), the form closes with Abort.
+        /// </summary>
+        private void button_back_Click(object sender, EventArgs e)
+        {
+            textBoxObj = null;
+            comboBoxObj = null;
+
+            if (panel_setup_auswahl.Visible)
+            {
+                SetReturnStellung(DialogResult.Abort);
+            }
+            else if (tabSetup.Visible)
+            {
+                if (save_panel_name == panel_ger.Name)
+                {
+                    // Zusatzprüfungen des Gerätes verwerfen: gesicherte Werte zurück
+                    MainForm.myDaten.SetGwDat(MainForm.save_gwdat);
+                    MainForm.myDaten.SetZusatzDat(MainForm.save_zusatzdat);
+                    save_panel_name = null;
+                    tabSetup.Visible = false;
+                    panel_ger.Visible = true;
+                }
+                else if (save_panel_name == panel_pr_ablauf.Name)
+                {
+                    save_panel_name = panel_system_setup2.Name;
+                    tabSetup.Visible = false;
+                    panel_pr_ablauf.Visible = true;
+                }
+                else if (save_panel_name == panel_system_setup2.Name)
+                {
+                    tabSetup.Visible = false;
+                    this.Text = Program.Texte.GetString("setup_frm_system2_str");
+                    SetButtonBackInfo();
+                    panel_system_setup2.Visible = true;
+                }
+                else if ((MainForm.setup_parameter == 1) || (MainForm.setup_parameter == 6))
+                {
+                    SetReturnStellung(DialogResult.Abort);
+                }
+                else
+                {
+                    tabSetup.Visible = false;
+                    SetGrundstellungSetUp();
+                }
+            }
+            else if (panel_sys_daten.Visible || panel_rs232.Visible)
+            {
+                panel_sys_daten.Visible = false;
+                panel_rs232.Visible = false;
+                this.Text = Program.Texte.GetString("setup_frm_system1_str");
+                SetButtonBackInfo();
+                panel_system_setup1.Visible = true;
+            }
+            else if (panel_hersteller_dat.Visible || panel_prueffirma.Visible || panel_benutzer.Visible)
+            {
+                panel_hersteller_dat.Visible = false;
+                panel_prueffirma.Visible = false;
+                panel_benutzer.Visible = false;
+                save_panel_name = panel_system_setup2.Name;
+                this.Text = Program.Texte.GetString("setup_frm_system2_str");
+                SetButtonBackInfo();
+                panel_system_setup2.Visible = true;
+            }
+            else if (panel_pr_ablauf.Visible)
+            {
+                // zurück zur Auswahl des Prüfablaufs
+                copy_vorgang = false;
+                panel_pr_ablauf.Visible = false;
+                SetButtonBackInfo();
+                panel_new_pr_ablauf.Visible = true;
+            }
+            else if (panel_new_pr_ablauf.Visible || (panel_ger.Visible && button_neues_geraet))
+            {
+                // zurück zur Schutzklassen-Auswahl: die Schutzklassen-Bits werden gelöscht
+                if (panel_ger.Visible) this.Text = Program.Texte.GetString("setup_frm_str_new_geraet");
+                panel_new_pr_ablauf.Visible = false;
+                panel_ger.Visible = false;
+                selekt_maske_pr_ablauf &= (~((ulong)0xE00000));
+                SetButtonBackInfo();
+                panel_sk_auswahl.Visible = true;
+            }
+            else if (panel_sk_auswahl.Visible)
+            {
+                panel_sk_auswahl.Visible = false;
+                panel_vde_auswahl.Visible = true;
+            }
+            else if (panel_vde_auswahl.Visible && button_neuer_pr_ablauf)
+            {
+                // Prüfablauf-Editor verlassen: die gesicherten Grenzwerte zurück
+                button_neuer_pr_ablauf = false;
+                panel_vde_auswahl.Visible = false;
+                MainForm.myDaten.SetGwDat(MainForm.save_gwdat);
+                this.Text = Program.Texte.GetString("setup_frm_system2_str");
+                SetButtonBackInfo();
+                panel_system_setup2.Visible = true;
+            }
+            else if (panel_ger.Visible || panel_kunde.Visible || panel_datenbank.Visible || panel_vde_auswahl.Visible)
+            {
+                SetGrundstellungPanelDBAuswahl();
+            }
+            else if (panel_db_setup.Visible && comboBox_pruef_datum.Visible)
+            {
+                // Auswahl der Prüfdaten beenden
+                label_pruef_datum.Visible = false;
+                comboBox_pruef_datum.Visible = false;
+                label_datum_messwert.Visible = false;
+                dateTimePicker_datum_messwert.Visible = false;
+                checkBox_alle_anzeigen.Visible = false;
+                button_messwert_anzeige.Visible = true;
+                button_new_datenbank.Visible = true;
+                button_new_kunde.Visible = true;
+                button_new_ger.Visible = true;
+            }
+            else
+            {
+                // panel_system_setup1, panel_system_setup2, panel_kalibr, panel_db_setup
+                panel_system_setup1.Visible = false;
+                panel_system_setup2.Visible = false;
+                panel_kalibr.Visible = false;
+                save_panel_name = null;
+                SetGrundstellungSetUp();
+            }
+        }
+
         private bool ComboBoxDroppDown(ComboBox comboBox)
         {
             // Win32 CB_GETDROPPEDSTATE; a nonzero result means the drop-down list of this combo

@@ -120,7 +120,7 @@ namespace NorvoRio
                             // The sequence is stored in the database named in the INI settings.
                             // The combo box is reloaded only after a successful write, so it never
                             // lists a sequence that failed to save.
-                            if (MainForm.myTelveren700DB.DBSetPruefAblaufDat(textBox_pr_ablauf.Text, save_pr_ablauf_index, pruef_ablauf, gwdat, IniConfig.DatenbankName) == true)
+                            if (MainForm.myTelveren700DB.DBSetPruefAblaufDat(textBox_pr_ablauf.Text, save_pr_ablauf_index, pruef_ablauf, gwdat, MainForm.myTelveren700DB.DBSetDatenBankPath(IniConfig.DatenbankName)) == true)
                             {
                                 MainForm.myTelveren700DB.DBSetComboBoxGerPruefAblauf(ref comboBox_pr_ablauf, textBox_pr_ablauf.Text, 0, selekt_maske_pr_ablauf);
                             }

@@ -466,6 +466,7 @@ namespace NorvoRio
             this.gradientFilledButton_back.Name = "gradientFilledButton_back";
             this.gradientFilledButton_back.Size = new System.Drawing.Size(160, 72);
             this.gradientFilledButton_back.TabIndex = 0;
+            this.gradientFilledButton_back.Click += new System.EventHandler(this.button_back_Click);
             // 
             // gradientFilledButton_save
             // 
@@ -483,6 +484,7 @@ namespace NorvoRio
             this.gradientFilledButton_eingabe.Name = "gradientFilledButton_eingabe";
             this.gradientFilledButton_eingabe.Size = new System.Drawing.Size(160, 72);
             this.gradientFilledButton_eingabe.TabIndex = 2;
+            this.gradientFilledButton_eingabe.Click += new System.EventHandler(this.button_eingabe_Click);
             // 
             // gradientFilledButton_info
             // 

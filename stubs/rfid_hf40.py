@@ -283,6 +283,7 @@ class Reader:
             if art == "X":
                 if anfang + laenge > len(tag.speicher):
                     return "E03"
+                log("read %d bytes at page %d" % (laenge, seite))
                 return "x" + cmd[1:7] + tag.speicher[anfang:anfang + laenge].hex().upper()
             daten = bytes.fromhex(cmd[7:])
             if len(daten) < laenge:
