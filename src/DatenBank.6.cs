@@ -94,7 +94,7 @@ namespace NorvoRio
                 if (pr_ablauf_id == 0)
                 {
                     // ID erst mal in der ändernbaren DB Suchen
-                    if (getDatarowSQLite(sqlq, "Pruefung", Konstanten.DB_PruefablaufVar) != null)
+                    if (getDatarowSQLite(sqlq, "Pruefung", DBSetDatenBankPath(IniConfig.DatenbankName)) != null)
                         return true;
                 }
                 else if (pr_ablauf_id > 0)
@@ -103,7 +103,7 @@ namespace NorvoRio
                     // related to the IDs in the fixed database.
                     sqlq = "SELECT * FROM Pruefung Where Pruefung_ID =\"" + pr_ablauf_id.ToString() + "\"";
                     // ID erst mal in der ändernbaren DB Suchen
-                    if (getDatarowSQLite(sqlq, "Pruefung", Konstanten.DB_PruefablaufVar) != null)
+                    if (getDatarowSQLite(sqlq, "Pruefung", DBSetDatenBankPath(IniConfig.DatenbankName)) != null)
                         return true;
                 }
                 // Reached when no row matches or the ID is negative.
@@ -678,12 +678,12 @@ namespace NorvoRio
                 if (pr_ablauf_id == 0)
                 {
                     sqlq = "SELECT * FROM Pruefung Where Pruefung_Name =\"" + SqlName(pr_abl_name) + "\"";
-                    myDataRow0 = getDatarowSQLite(sqlq, "Pruefung", Konstanten.DB_PruefablaufVar);
+                    myDataRow0 = getDatarowSQLite(sqlq, "Pruefung", DBSetDatenBankPath(IniConfig.DatenbankName));
                 }
                 else
                 {
                     sqlq = "SELECT * FROM Pruefung Where Pruefung_ID =\"" + pr_ablauf_id.ToString() + "\"";
-                    myDataRow0 = getDatarowSQLite(sqlq, "Pruefung", Konstanten.DB_PruefablaufVar);
+                    myDataRow0 = getDatarowSQLite(sqlq, "Pruefung", DBSetDatenBankPath(IniConfig.DatenbankName));
                 }
                 if (myDataRow0 != null)
                 {
@@ -691,8 +691,9 @@ namespace NorvoRio
                     {
                         // Ablauf löschen
                         myDataRow0["Ungueltig"] = true;
-                        // As in the fixed case, the update is given an empty where clause.
-                        if (UpDateSQLiteTablewithRow(myDataRow0, "Pruefung", "", Konstanten.DB_PruefablaufVar))
+                        // The update takes the condition of the lookup above, so the row found is the
+                        // row changed (an empty where clause would change the first row of the table).
+                        if (UpDateSQLiteTablewithRow(myDataRow0, "Pruefung", sqlq.Substring(sqlq.IndexOf("Where ") + 6), DBSetDatenBankPath(IniConfig.DatenbankName)))
                             return true;
                     }
                 }

@@ -350,16 +350,16 @@ namespace NorvoRio
             pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_3pol.Checked) << 40;
             pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_k.Checked) << 41;
             pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_s.Checked) << 42;
-            // The PRCD trip currents use bits 43 to 46. The Click handler keeps at most one of
-            // them set. A loaded mask is not checked, so several can come back set.
-            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_10ma.Checked) << 43;
-            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_30ma.Checked) << 44;
-            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_100ma.Checked) << 45;
-            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_300ma.Checked) << 46;
-            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_riso_kaltg_pe.Checked) << 47;
-            // Example: if only sichtpr and iber_schweiss are checked, the result is 1 + 2^48 =
-            // 0x0001000000000001.
-            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_iber_schweiss.Checked) << 48; // !!! Generator erwartet die Bits vom MaskNr 0 bis zur hchsten Bitnummer durchgehend bei min 8 bit
+            // The PRCD trip currents use bits 44 to 47 (bit 43 is PRCD S+). The Click handler keeps
+            // at most one of them set. A loaded mask is not checked, so several can come back set.
+            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_10ma.Checked) << 44;
+            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_30ma.Checked) << 45;
+            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_100ma.Checked) << 46;
+            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_prcd_300ma.Checked) << 47;
+            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_riso_kaltg_pe.Checked) << 48;
+            // Example: if only sichtpr and iber_schweiss are checked, the result is 1 + 2^49 =
+            // 0x0002000000000001.
+            pr_ablauf = pr_ablauf | Convert.ToUInt64(checkBox_pr_abl_iber_schweiss.Checked) << 49; // !!! Generator erwartet die Bits vom MaskNr 0 bis zur hchsten Bitnummer durchgehend bei min 8 bit
         }
         private void SetCheckBoxPruefAblauf(UInt64 pr_ablauf)
         {
@@ -408,12 +408,12 @@ namespace NorvoRio
             checkBox_pr_abl_prcd_3pol.Checked       = Convert.ToBoolean(pr_ablauf >> 40 & 1);
             checkBox_pr_abl_prcd_k.Checked          = Convert.ToBoolean(pr_ablauf >> 41 & 1);
             checkBox_pr_abl_prcd_s.Checked          = Convert.ToBoolean(pr_ablauf >> 42 & 1);
-            checkBox_pr_abl_prcd_10ma.Checked       = Convert.ToBoolean(pr_ablauf >> 43 & 1);
-            checkBox_pr_abl_prcd_30ma.Checked       = Convert.ToBoolean(pr_ablauf >> 44 & 1);
-            checkBox_pr_abl_prcd_100ma.Checked      = Convert.ToBoolean(pr_ablauf >> 45 & 1);
-            checkBox_pr_abl_prcd_300ma.Checked      = Convert.ToBoolean(pr_ablauf >> 46 & 1);
-            checkBox_pr_abl_riso_kaltg_pe.Checked   = Convert.ToBoolean(pr_ablauf >> 47 & 1);
-            checkBox_pr_abl_iber_schweiss.Checked   = Convert.ToBoolean(pr_ablauf >> 48 & 1);
+            checkBox_pr_abl_prcd_10ma.Checked       = Convert.ToBoolean(pr_ablauf >> 44 & 1);
+            checkBox_pr_abl_prcd_30ma.Checked       = Convert.ToBoolean(pr_ablauf >> 45 & 1);
+            checkBox_pr_abl_prcd_100ma.Checked      = Convert.ToBoolean(pr_ablauf >> 46 & 1);
+            checkBox_pr_abl_prcd_300ma.Checked      = Convert.ToBoolean(pr_ablauf >> 47 & 1);
+            checkBox_pr_abl_riso_kaltg_pe.Checked   = Convert.ToBoolean(pr_ablauf >> 48 & 1);
+            checkBox_pr_abl_iber_schweiss.Checked   = Convert.ToBoolean(pr_ablauf >> 49 & 1);
 
             // Risotext SK-Checkboxen anpassen
             if (checkBox_pr_abl_sk2.Checked == true)

@@ -479,7 +479,7 @@ namespace NorvoRio
                                                         160, TEXT_BOX_HIGHT);
             //"setup_frm_label_gw_kabel_rleitung_str"
             label_gw_rleitung.Text = Program.Texte.GetString("setup_frm_label_gw_kabel_rleitung_str");
-            label_gw_rleitung.Bounds = new Rectangle(SETUP_BUTTON_ABST_HORIZ, label_gw_leit_quersch.Location.Y + label_gw_leit_quersch.Height,
+            label_gw_rleitung.Bounds = new Rectangle(SETUP_BUTTON_ABST_HORIZ, label_gw_anz_leiter.Location.Y + label_gw_anz_leiter.Height,
                                                         440, Konstanten.TEXT_BOX_HIGHT);
             textBox_gw_rleitung.Bounds = new Rectangle(label_gw_rleitung.Width + Konstanten.SETUP_BUTTON_ABST_HORIZ, label_gw_rleitung.Location.Y,
                                                         160, TEXT_BOX_HIGHT);

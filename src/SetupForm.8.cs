@@ -527,7 +527,7 @@ namespace NorvoRio
                 long index = (long)MainForm.myTelveren700DB.DBGetPruefAblaufIndex(this.comboBox_pr_ablauf.Text);
                 // A fixed sequence is never deleted. The user is told, and the method returns
                 // before the delete call.
-                if (MainForm.myTelveren700DB.DBCheckPruefAblaufFest(this.comboBox_pr_ablauf.Text, index))
+                if (MainForm.myTelveren700DB.DBCheckPruefAblaufFest(this.comboBox_pr_ablauf.Text, 0))
                 {
                     MainForm.myMessageBox.Show(Program.Texte.GetString("msg_str_23"), Program.Texte.GetString("msg_str_caption_3"),
                         MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);

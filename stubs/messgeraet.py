@@ -12,6 +12,7 @@
 # described in the key=value file (re-read whenever it changes). Limits, calibration and version
 # are kept in the JSON file (default ./messgeraet.json). In bootloader mode (after command 0x7D)
 # it takes Intel-HEX lines and answers each with the two bytes "OK" until ":00000004FC".
+# Relay ports (block 0x70) are active-low: command 0xF0 [n, 1] energises relay n (its bit 0).
 # Standard library only. Logs one line per frame on stderr.
 import json
 import math
@@ -70,7 +71,7 @@ RELAIS = {6: (0, 1), 7: (0, 2), 1: (0, 4), 2: (0, 8), 3: (0, 16), 4: (0, 32), 5:
 # ---- records: field names in wire order (Daten.Write*Dat) -----------------------------------
 STEUER_FMT = '<10sHH4fHBBBBHIB'            # 43 bytes
 SYSGW_FMT = '<HHfIfff'                     # 24 bytes
-GW_TEILE = [  # (name, number of floats) after SysGwDat; WriteGwDat without, WriteDefaultGwDat with RCD
+GW_TEILE = [  # (part, its floats) after SysGwDat; WriteGwDat without, WriteDefaultGwDat with 'rcd'
     ('rsl', ['gw_rsl', 'gw_rsl_751', 'gw_rslx', 'gw_isl', 'gw_leit_laenge', 'gw_leit_quersch', 'r1', 'r2', 'r3', 'r4']),
     ('riso', ['gw_sk1', 'gw_sk1_heitz', 'gw_sk2', 'gw_sk3', 'gw_sk1_751', 'gw_sk2_751', 'gw_751_cf', 'gw_uiso_prim_pe',
               'gw_uiso_sek_pe', 'gw_uiso_prim_sek', 'gw_schw_prim_schw', 'gw_schw_prim_koerp', 'gw_schw_schw_koerp',
