@@ -5,11 +5,17 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 wurzel=$PWD
-lauf=$wurzel/run
+lauf=${NORVORIO_LAUF-$wurzel/run}
+
+# What a new machine lacks (the same list as .ci/run, plus a window manager for the screen)
+if ! command -v mono >/dev/null || ! command -v socat >/dev/null || ! command -v matchbox-window-manager >/dev/null; then
+    apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq mono-devel \
+        libmono-system-windows-forms4.0-cil xvfb xauth socat sqlite3 libsqlite3-0 gcc python3 matchbox-window-manager >/dev/null
+fi
 
 # Build when a source is newer than the program
 if [ ! -f bin/Debug/NorvoRio.exe ] || [ -n "$(find src stubs data NorvoRio.csproj -newer bin/Debug/NorvoRio.exe -print -quit)" ]; then
-    dotnet build NorvoRio.csproj -v quiet -nologo
+    dotnet build NorvoRio.csproj -v quiet -nologo -clp:ErrorsOnly
 fi
 
 # Run folder: program files always, settings and databases only when not there yet (they keep
@@ -62,6 +68,8 @@ if [ -z "${DISPLAY-}" ]; then
     export DISPLAY=:${NORVORIO_DISPLAY-99}
     Xvfb "$DISPLAY" -screen 0 640x480x24 -nolisten tcp >/dev/null 2>&1 & hintergrund+=($!)
     sleep 1
+    # Forms are activated (Form.Activated) only where a window manager hands out the focus
+    matchbox-window-manager -use_titlebar no >/dev/null 2>&1 & hintergrund+=($!)
     echo "Bildschirm: DISPLAY=$DISPLAY"
 fi
 mono NorvoRio.exe

@@ -781,6 +781,13 @@ namespace NorvoRio
                 StartWatchDog();
                 WaitCursorOff();
                 SetButtonSetupInfo();
+                // Under Mono the window is activated while Load still runs, before the ports are
+                // open; that activation is done once more now that Load is through.
+                if (form_in_aktion)
+                {
+                    form_in_aktion = false;
+                    MainForm_Activated(this, EventArgs.Empty);
+                }
             }
         }
 
