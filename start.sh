@@ -13,15 +13,16 @@ if ! command -v mono >/dev/null || ! command -v socat >/dev/null || ! command -v
         libmono-system-windows-forms4.0-cil xvfb xauth socat sqlite3 libsqlite3-0 gcc python3 matchbox-window-manager >/dev/null
 fi
 
-# Build when a source is newer than the program
-if [ ! -f bin/Debug/NorvoRio.exe ] || [ -n "$(find src stubs data NorvoRio.csproj -newer bin/Debug/NorvoRio.exe -print -quit)" ]; then
+# Build when a source is newer than the program (NORVORIO_BIN: an output folder built elsewhere)
+bin=${NORVORIO_BIN-bin/Debug}
+if [ -z "${NORVORIO_BIN-}" ] && { [ ! -f bin/Debug/NorvoRio.exe ] || [ -n "$(find src stubs data NorvoRio.csproj -newer bin/Debug/NorvoRio.exe -print -quit)" ]; }; then
     dotnet build NorvoRio.csproj -v quiet -nologo -clp:ErrorsOnly
 fi
 
 # Run folder: program files always, settings and databases only when not there yet (they keep
 # what the user changed)
 mkdir -p "$lauf"
-for f in bin/Debug/*; do
+for f in "$bin"/*; do
     case "$f" in
         *.xml|*.db3) cp -n "$f" "$lauf/" ;;
         *) cp -r "$f" "$lauf/" ;;
@@ -30,7 +31,7 @@ done
 
 # The card: \SDCard is /SDCard under MONO_IOMAP=all; a customer database to open and a firmware file
 mkdir -p /SDCard
-[ -f /SDCard/Datenbank.db3 ] || cp bin/Debug/Datenbank.db3 /SDCard/Datenbank.db3
+[ -f /SDCard/Datenbank.db3 ] || cp "$bin/Datenbank.db3" /SDCard/Datenbank.db3
 cp -n stubs/firmware/*.hex /SDCard/ 2>/dev/null || true
 
 # Settings of the stand-ins (see README)
