@@ -27,6 +27,7 @@ Commands answered (reply = lower-case letter + echo of the header, as src/RfidHF
     In scan mode 10 a tag entering the field is reported once, unasked, as
                        R + "01" + "10" + "1" + UID (16 hex)
     (only after 0.3 s without a command from the program, so it never lands on a pending reply).
+Each answer leaves after the time both frames take on the reader's 19200 baud line (5-110 ms).
 
 The tag in the field: TAGFILE. A missing file = no tag in the field. The tag ENTERS the field (and is
 reported in scan mode) when the file appears, when someone else changes it (e.g. `touch TAGFILE`),
@@ -237,6 +238,9 @@ class Reader:
             antwort = "E02"
         if antwort.startswith("E"):
             log("%s -> %s" % (cmd, antwort))
+        # A real reader answers after both frames have crossed the 19200 baud line (10 bits a
+        # character); the program arms its wait only after its write returns.
+        time.sleep(0.005 + (len(cmd) + len(antwort) + 16) * 10 / 19200.0)
         self.senden(antwort)
 
     def ausfuehren(self, cmd):
