@@ -258,7 +258,6 @@ namespace NorvoRio
                 aktuelle_geraetedat = MainForm.myDaten.GetGeraeteDat();
 
                 test_kenn = test_kenn_save = MainForm.myDaten.ByteArrayToString(MainForm.myDaten.GetTestKenner());
-Console.Error.WriteLine("H13DBG Load test_kenn=" + test_kenn + " active=" + (Form.ActiveForm == null ? "null" : Form.ActiveForm.GetType().Name));
 
                 // Resets the info text bounds, which the RCD layout may have changed.
                 info_textBox.Bounds = new Rectangle(0, SKL_PANEL_HIGH, 640, INFO_TEXT_BOX_HIGH);
@@ -630,6 +629,9 @@ Console.Error.WriteLine("H13DBG Load test_kenn=" + test_kenn + " active=" + (For
                     this.Text = this.Text + " " + Program.Texte.GetString("main_frm_it_netz_str");
                 }
 
+                // Under Mono the form shown again after a closed checklist dialog is not always
+                // activated; the button row of this test is set here as well.
+                SetButtonAll();
                 SetInfoBox();
                 SetGrenzWerteBox();
 
@@ -679,7 +681,6 @@ Console.Error.WriteLine("H13DBG Load test_kenn=" + test_kenn + " active=" + (For
 
         private void InfoForm_Activated(object sender, EventArgs e)
         {
-Console.Error.WriteLine("H13DBG Activated test_kenn=" + test_kenn + " " + Environment.StackTrace);
             // Reset happens only on the first activation of a test run. Later activations, for
             // example after a child dialog closes, keep the connection-check flags. This means the
             // short-circuit and external-voltage checks are not repeated.

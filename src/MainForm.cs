@@ -2548,7 +2548,7 @@ namespace NorvoRio
             timer_pc_start.Enabled = false;
             // A start request is only carried out while the device is in remote mode and no other
             // PC-started test is running. Otherwise the PC gets "Fehler".
-            if (test_kenn != null && !pc_start && remote)
+            if (pc_test_kenn != null && !pc_start && remote)
             {
                 if (InfoFrm == null)
                 {

@@ -42,6 +42,9 @@ namespace NorvoRio
             frmSplash.IncProgressBar();
             
             Application.Run(new MainForm());                        
+            // Mono runs the finalizers of the forms still held when the program ends, after the
+            // display is closed; the login form's finalizer would then dispose it there and fail.
+            GC.SuppressFinalize(MainForm.anmeldeFrm);
          }
     }
 }

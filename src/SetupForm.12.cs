@@ -331,6 +331,8 @@ namespace NorvoRio
                 if (mygeraeteDat.anz_leiter == 0.0f) this.textBox_ger_anz_leiter.Text = ""; else this.textBox_ger_anz_leiter.Text = mygeraeteDat.anz_leiter.ToString("####0");
                 if (mygeraeteDat.leit_quersch == 0.0f) this.textBox_ger_leit_quersch.Text = ""; else this.textBox_ger_leit_quersch.Text = mygeraeteDat.leit_quersch.ToString("##0.##");
                 if (mygeraeteDat.u_ausg == 0.0f) this.textBox_ger_u_ausg.Text = ""; else this.textBox_ger_u_ausg.Text = mygeraeteDat.u_ausg.ToString("####0");
+                if (mygeraeteDat.u_dc_ac == 1) this.radioButton_ger_u_dc.Checked = true; else this.radioButton_ger_u_ac.Checked = true;
+                if (mygeraeteDat.testzeit == 0) this.textBox_ger_testzeit.Text = ""; else this.textBox_ger_testzeit.Text = mygeraeteDat.testzeit.ToString("####0");
                 this.dateTimePicker_ger.Value = mygeraeteDat.pr_datum;
                 this.textBox_ger_next_pruefung.Text = mygeraeteDat.next_pruefung.ToShortDateString();
 

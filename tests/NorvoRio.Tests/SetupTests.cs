@@ -1,0 +1,292 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NorvoRio.Tests
+{
+    /// <summary>
+    /// The Setup and database jobs (8, 9, 11, 12, 15, 17, 18, 19, 20, 28) through the program's own
+    /// code below the dialogs. Every test works in its own temp folder: the storage card, the
+    /// customer database, the INI file and the user database are pointed there and put back.
+    /// </summary>
+    [Collection("Programmzustand")]
+    public class SetupTests : IDisposable
+    {
+        private readonly string ordner;
+        private readonly string alt_karte, alt_db_lw, alt_db_pfad, alt_leer_pfad, alt_xml, alt_xsd, alt_benutzer;
+        private readonly string alt_db_name, alt_firma;
+        private readonly ulong alt_einstellung;
+        private readonly int alt_backup;
+
+        public SetupTests()
+        {
+            ordner = Path.Combine(Path.GetTempPath(), "NorvoRio.SetupTests." + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(ordner);
+            File.Copy(Quelle("IniConfig.xsd"), Path.Combine(ordner, "IniConfig.xsd"));
+            File.Copy(Quelle("IniConfig.xml"), Path.Combine(ordner, "IniConfig.xml"));
+            File.Copy(Quelle("Benutzer_leer.db3"), Path.Combine(ordner, "Benutzer.db3"));
+
+            alt_karte = Konstanten.LW_StorageCard; alt_db_lw = Konstanten.DB_LW; alt_db_pfad = Konstanten.DB_PathName;
+            alt_leer_pfad = Konstanten.DB_LeerPathName; alt_xml = Konstanten.PathXMLIniConfig;
+            alt_xsd = Konstanten.PathXSDSchemaIniConfig; alt_benutzer = Konstanten.DB_Benutzer_Path;
+
+            // The INI file first, so the setters below write into the copy.
+            Konstanten.PathXSDSchemaIniConfig = Path.Combine(ordner, "IniConfig.xsd");
+            Konstanten.PathXMLIniConfig = Path.Combine(ordner, "IniConfig.xml");
+            alt_db_name = IniConfig.DatenbankName; alt_firma = IniConfig.PrueferFirma;
+            alt_einstellung = IniConfig.SystemEinstellung; alt_backup = IniConfig.DatenbankBackUpCount;
+
+            Konstanten.LW_StorageCard = ordner;
+            Konstanten.DB_LW = ordner;
+            Konstanten.DB_PathName = ordner + Path.DirectorySeparatorChar;
+            Konstanten.DB_LeerPathName = AppDomain.CurrentDomain.BaseDirectory + Path.DirectorySeparatorChar;
+            Konstanten.DB_Benutzer_Path = Path.Combine(ordner, "Benutzer.db3");
+        }
+
+        public void Dispose()
+        {
+            IniConfig.DatenbankName = alt_db_name;
+            IniConfig.PrueferFirma = alt_firma;
+            IniConfig.SystemEinstellung = alt_einstellung;
+            IniConfig.DatenbankBackUpCount = alt_backup;
+            Konstanten.LW_StorageCard = alt_karte; Konstanten.DB_LW = alt_db_lw; Konstanten.DB_PathName = alt_db_pfad;
+            Konstanten.DB_LeerPathName = alt_leer_pfad; Konstanten.DB_Benutzer_Path = alt_benutzer;
+            Konstanten.PathXMLIniConfig = alt_xml; Konstanten.PathXSDSchemaIniConfig = alt_xsd;
+            SQLiteConnection.ClearAllPools();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            try { Directory.Delete(ordner, true); } catch (IOException) { }
+        }
+
+        private static string Quelle(string datei)
+        {
+            return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, datei);
+        }
+
+        // The constructor only advances the start-up splash screen.
+        private static DatenBank OhneSplash()
+        {
+            return (DatenBank)FormatterServices.GetUninitializedObject(typeof(DatenBank));
+        }
+
+        // A customer database as "Neue Datenbank" makes it: a copy of the template on the card.
+        private string NeueDatenbank(string name)
+        {
+            File.Copy(Konstanten.DB_LeerPathName + Konstanten.DB_FileName + Konstanten.DB_Ext, Konstanten.DB_PathName + name + Konstanten.DB_Ext);
+            IniConfig.DatenbankName = name;
+            return Konstanten.DB_PathName + name + Konstanten.DB_Ext;
+        }
+
+        private static object Feld(object obj, string name)
+        {
+            return obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
+
+        private static object Aufruf(object obj, string name, params object[] args)
+        {
+            return obj.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(obj, args);
+        }
+
+        // Job 8: a new database from the template takes a customer, who is found again by name and address.
+        [Fact]
+        public void Datenbank_aus_Vorlage_Kunde_wird_wiedergefunden()
+        {
+            DatenBank db = OhneSplash();
+            NeueDatenbank("werk");
+
+            KundenDat kunde = new KundenDat();
+            kunde.name = "Muster GmbH"; kunde.strasse = "Hauptstr. 5"; kunde.plz = "12345"; kunde.wohnort = "Musterstadt";
+            kunde.abteilung = "Werkstatt";
+            ComboBox liste = new ComboBox();
+            Assert.True(db.DBAddNewKundeDB("werk", ref liste, kunde, new KundenDat()));
+            Assert.Contains("Muster GmbH", liste.Items.Cast<object>().Select(o => o.ToString()));
+
+            DataRow zeile = db.DBGetKundenRowsByName("werk", "Muster GmbH");
+            Assert.NotNull(zeile);
+            KundenDat gelesen = new KundenDat();
+            Assert.NotNull(db.DBGetZalsazoKundenByAnschrift("werk", ref gelesen, "Muster GmbH", "Hauptstr. 5", "12345"));
+            Assert.Equal("Musterstadt", gelesen.wohnort);
+            Assert.Equal("Werkstatt", gelesen.abteilung);
+        }
+
+        // Job 9: each database opened in turn is copied to <name>_Backup.001..005; the sixth copy
+        // takes slot 001 again.
+        [Fact]
+        public void Sicherung_rotiert_ueber_fuenf_Kopien()
+        {
+            DatenBank db = OhneSplash();
+            NeueDatenbank("a");
+            NeueDatenbank("b");
+            IniConfig.SystemEinstellung |= 64ul;
+            IniConfig.DatenbankBackUpCount = 1;
+
+            string[] folge = { "a", "b", "a", "b", "a", "b" };
+            foreach (string name in folge)
+                db.DB_MakeBackup(name);
+            // The same database twice in a row is copied once.
+            db.DB_MakeBackup("b");
+
+            Assert.True(File.Exists(Path.Combine(ordner, "b_Backup.001")));
+            Assert.True(File.Exists(Path.Combine(ordner, "b_Backup.002")));
+            Assert.False(File.Exists(Path.Combine(ordner, "a_Backup.001")));
+            Assert.True(File.Exists(Path.Combine(ordner, "a_Backup.003")));
+            Assert.True(File.Exists(Path.Combine(ordner, "a_Backup.005")));
+            Assert.Equal(2, IniConfig.DatenbankBackUpCount);
+            Assert.False(File.Exists(Path.Combine(ordner, "a_Backup.006")));
+        }
+
+        // Job 17: a user sequence is saved into the customer database (where the lists and the
+        // automatic test read it), found again, and deleted on its own; the fixed ones are protected.
+        [Fact]
+        public void Pruefablauf_speichern_lesen_loeschen()
+        {
+            DatenBank db = OhneSplash();
+            string pfad = NeueDatenbank("werk");
+            GwDat gw = MainForm.myDaten.CopyDefaultGwDat();
+            gw.RSLGwDat.gw_rsl = 0.5f;
+
+            ulong erster = ConstPruefablauf.VDE_701_702 | ConstPruefablauf.SK_1 | ConstPruefablauf.RPE_10;
+            ulong zweiter = ConstPruefablauf.VDE_701_702 | ConstPruefablauf.SK_1 | ConstPruefablauf.PRCD_30MA;
+            Assert.True(db.DBSetPruefAblaufDat("Mein Ablauf", 0, erster, gw, db.DBSetDatenBankPath(IniConfig.DatenbankName)));
+            Assert.True(db.DBSetPruefAblaufDat("Zweiter", 0, zweiter, gw, db.DBSetDatenBankPath(IniConfig.DatenbankName)));
+
+            Assert.Equal(erster, db.DBGetPruefAblauf("Mein Ablauf"));
+            Assert.True(db.DBCheckPruefAblaufVar("Zweiter", 0));
+            ulong gelesen = 0;
+            GwDat gw_gelesen = MainForm.myDaten.CopyDefaultGwDat();
+            Assert.True(db.DBGetPruefAblaufDat("Mein Ablauf", ref gelesen, ref gw_gelesen, pfad));
+            Assert.Equal(0.5f, gw_gelesen.RSLGwDat.gw_rsl);
+
+            // The fixed sequence of the same standard is protected by name.
+            Assert.True(db.DBCheckPruefAblaufFest("VDE 0701-0702 SK I", 0));
+            Assert.False(db.DBCheckPruefAblaufFest("Zweiter", 0));
+
+            long index = (long)db.DBGetPruefAblaufIndex("Zweiter");
+            Assert.True(db.DBDelPruefAblaufVar("Zweiter", index));
+            DataTable tabelle = db.GetDataset("SELECT * FROM Pruefung ORDER BY Pruefung_ID", pfad).Tables[0];
+            Assert.Equal("Mein Ablauf", tabelle.Rows[0]["Pruefung_Name"]);
+            Assert.False(Convert.ToBoolean(tabelle.Rows[0]["Ungueltig"]));
+            Assert.Equal("Zweiter", tabelle.Rows[1]["Pruefung_Name"]);
+            Assert.True(Convert.ToBoolean(tabelle.Rows[1]["Ungueltig"]));
+        }
+
+        // Job 17: the editor's check boxes give back the bits of ConstPruefablauf, the trip currents
+        // of the fixed PRCD sequences included.
+        [Fact]
+        public void Pruefablauf_Haekchen_entsprechen_ConstPruefablauf()
+        {
+            using (SetupForm setup = new SetupForm())
+            {
+                ulong maske = ConstPruefablauf.VDE_701_702 | ConstPruefablauf.SK_1 | ConstPruefablauf.PRCD_AC | ConstPruefablauf.PRCD_30MA
+                              | ConstPruefablauf.RISO_KALTG_PE;
+                Aufruf(setup, "SetCheckBoxPruefAblauf", maske);
+                Assert.True(((CheckBox)Feld(setup, "checkBox_pr_abl_prcd_30ma")).Checked);
+                Assert.False(((CheckBox)Feld(setup, "checkBox_pr_abl_prcd_100ma")).Checked);
+                Assert.True(((CheckBox)Feld(setup, "checkBox_pr_abl_riso_kaltg_pe")).Checked);
+
+                object[] args = { 0ul };
+                Aufruf(setup, "SetPruefAblauf", args);
+                Assert.Equal(maske, (ulong)args[0]);
+            }
+        }
+
+        // Job 11 and 18: the test company and a setting bit land in IniConfig.xml and are read back.
+        [Fact]
+        public void Prueffirma_und_Einstellung_bleiben_in_IniConfig()
+        {
+            IniConfig.PrueferFirma = "Pruef AG";
+            IniConfig.SystemEinstellung = 20831ul;
+            IniConfig.PrueferFirma = "";
+            IniConfig.ReadIniFile();
+            Assert.Equal("", IniConfig.PrueferFirma);
+
+            IniConfig.PrueferFirma = "Pruef AG";
+            IniConfig.ReadIniFile();
+            Assert.Equal("Pruef AG", IniConfig.PrueferFirma);
+            Assert.Equal(20831ul, IniConfig.SystemEinstellung);
+            Assert.Contains("<IniConfig:Firma>Pruef AG</IniConfig:Firma>", File.ReadAllText(Konstanten.PathXMLIniConfig));
+        }
+
+        // Job 11: the new system password is taken only when both entries match.
+        [Fact]
+        public void Neues_Passwort_nur_bei_gleicher_Wiederholung()
+        {
+            using (PasswordForm frm = new PasswordForm(true))
+            {
+                frm.Passwort1 = "geheim";
+                Aufruf(frm, "button_ok_Click", frm, EventArgs.Empty);
+                Assert.Equal(DialogResult.None, frm.DialogResult);
+                frm.Passwort2 = "geheim";
+                Aufruf(frm, "button_ok_Click", frm, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal("geheim", frm.Passwort1);
+            }
+        }
+
+        // Job 19: an inspector is stored in Benutzer.db3 and found by the "Nachname, Vorname" text.
+        [Fact]
+        public void Pruefer_wird_angelegt_und_gefunden()
+        {
+            DatenBank db = OhneSplash();
+            BenutzerDat neu = new BenutzerDat();
+            neu.vorname = "Max"; neu.nachname = "Muster"; neu.passwort = "1234";
+            Assert.True(db.DBSetZalsazoBenutzer(neu));
+
+            BenutzerDat gelesen = db.DBSucheBenutzerDat("Muster, Max");
+            Assert.Equal("Max", gelesen.vorname);
+            Assert.Equal("1234", db.DBSucheBenutzerPasswort("Muster, Max"));
+        }
+
+        // Job 20: the customer checklist is saved into the customer database and read back in order.
+        [Fact]
+        public void Sichtpruefung_Kundenliste_wird_gespeichert()
+        {
+            DatenBank db = OhneSplash();
+            NeueDatenbank("werk");
+            Sichtpruefung[] liste = new Sichtpruefung[2];
+            liste[0].ident_nr = 1; liste[0].str = "Gehäuse unbeschädigt";
+            liste[1].ident_nr = 2; liste[1].str = "Kabel ohne Knicke";
+            Assert.True(db.DBSetZalsazoSichtpruefung("werk", liste));
+
+            Assert.Equal(2, db.GetAnzahlSichtpruefungenVar("werk"));
+            Sichtpruefung[] gelesen = new Sichtpruefung[2];
+            Assert.True(db.DBSelectSichtpruefungenVar("werk", gelesen));
+            Assert.Equal("Gehäuse unbeschädigt", gelesen[0].str);
+            Assert.Equal("Kabel ohne Knicke", gelesen[1].str);
+            Assert.Equal("Kabel ohne Knicke", db.DBSucheSichtpruefungVarIndex("werk", 2));
+        }
+
+        // Job 28: every help page the Setup Info button opens has its text.
+        [Fact]
+        public void Hilfeseiten_der_Setup_Infotaste_haben_Text()
+        {
+            int[] seiten = { 49, 51, 52, 53, 54, 55, 56, 57, 58, 60, 63, 64, 65, 71, 72, 4, 8, 12, 17, 39, 86, 74, 75 };
+            foreach (int seite in seiten)
+            {
+                using (HilfeForm hilfe = new HilfeForm(seite))
+                {
+                    Aufruf(hilfe, "SetAusgabeText", seite);
+                    string text = ((TextBox)Feld(hilfe, "textBox_hilfe")).Text;
+                    Assert.False(string.IsNullOrEmpty(text), "Hilfeseite " + seite + " ohne Text");
+                }
+            }
+        }
+
+        // Job 12: the date/time form hands the chosen time to SetLocalTime and reads the clock back.
+        [Fact]
+        public void Datum_Uhrzeit_wird_gesetzt()
+        {
+            using (DatumZeitForm frm = new DatumZeitForm())
+            {
+                frm.SetzeSystemzeit(new DateTime(2026, 12, 24, 18, 30, 0));
+                Assert.True(Math.Abs((frm.LeseSystemzeit() - DateTime.Now).TotalSeconds) < 5);
+            }
+        }
+    }
+}
