@@ -44,7 +44,7 @@ export MONO_IOMAP=all
 export NORVORIO_NETZ_FILE=$lauf/netz.txt
 export NORVORIO_AKKU_FILE=$lauf/akku.txt
 export NORVORIO_DEVNOTIFY_FILE=$lauf/geraete_meldungen.txt
-export NORVORIO_DEVICES=${NORVORIO_DEVICES-COM8:}
+export NORVORIO_DEVICES=${NORVORIO_DEVICES-COM8:,SDCard}
 export NORVORIO_BT_FILE=${NORVORIO_BT_FILE-$wurzel/stubs/bluetooth.txt}
 export http_proxy=http://127.0.0.1:${NORVORIO_UPDATE_PORT-8080}
 

@@ -334,7 +334,7 @@ namespace NorvoRio
                     gwdat.FunktGwDat.gw_funkt_reserve3 = Convert.ToSingle(myDataRow1["FUNKT_gw_reserve3"]);
                     gwdat.FunktGwDat.gw_funkt_reserve4 = Convert.ToSingle(myDataRow1["FUNKT_gw_reserve4"]);
 
-                    gwdat.PelvGwDat.gw_pelv_upelv_peak = Convert.ToSingle(myDataRow1["PELV_gw_upe"]);
+                    gwdat.PelvGwDat.gw_pelv_upelv_peak = Convert.ToSingle(myDataRow1["PELV_gw_upelv_peak"]);
                     gwdat.PelvGwDat.gw_pelv_schw_upek = Convert.ToSingle(myDataRow1["PELV_gw_schw_upeak"]);
                     gwdat.PelvGwDat.gw_pelv_reserve1 = Convert.ToSingle(myDataRow1["PELV_gw_reserve1"]);
                     gwdat.PelvGwDat.gw_pelv_reserve2 = Convert.ToSingle(myDataRow1["PELV_gw_reserve2"]);

@@ -20,7 +20,7 @@ namespace NorvoRio.Tests
     {
         private readonly string ordner;
         private readonly string alt_karte, alt_db_lw, alt_db_pfad, alt_leer_pfad, alt_xml, alt_xsd, alt_benutzer;
-        private readonly string alt_db_name, alt_firma;
+        private readonly string alt_db_name, alt_db_pfad_ini, alt_firma;
         private readonly ulong alt_einstellung;
         private readonly int alt_backup;
 
@@ -39,7 +39,7 @@ namespace NorvoRio.Tests
             // The INI file first, so the setters below write into the copy.
             Konstanten.PathXSDSchemaIniConfig = Path.Combine(ordner, "IniConfig.xsd");
             Konstanten.PathXMLIniConfig = Path.Combine(ordner, "IniConfig.xml");
-            alt_db_name = IniConfig.DatenbankName; alt_firma = IniConfig.PrueferFirma;
+            alt_db_name = IniConfig.DatenbankName; alt_db_pfad_ini = IniConfig.DatebbankPath; alt_firma = IniConfig.PrueferFirma;
             alt_einstellung = IniConfig.SystemEinstellung; alt_backup = IniConfig.DatenbankBackUpCount;
 
             Konstanten.LW_StorageCard = ordner;
@@ -52,6 +52,7 @@ namespace NorvoRio.Tests
         public void Dispose()
         {
             IniConfig.DatenbankName = alt_db_name;
+            IniConfig.DatebbankPath = alt_db_pfad_ini;
             IniConfig.PrueferFirma = alt_firma;
             IniConfig.SystemEinstellung = alt_einstellung;
             IniConfig.DatenbankBackUpCount = alt_backup;
@@ -79,6 +80,7 @@ namespace NorvoRio.Tests
         private string NeueDatenbank(string name)
         {
             File.Copy(Konstanten.DB_LeerPathName + Konstanten.DB_FileName + Konstanten.DB_Ext, Konstanten.DB_PathName + name + Konstanten.DB_Ext);
+            IniConfig.DatebbankPath = Konstanten.DB_PathName;
             IniConfig.DatenbankName = name;
             return Konstanten.DB_PathName + name + Konstanten.DB_Ext;
         }
@@ -115,8 +117,8 @@ namespace NorvoRio.Tests
             Assert.Equal("Werkstatt", gelesen.abteilung);
         }
 
-        // Job 9: each database opened in turn is copied to <name>_Backup.001..005; the sixth copy
-        // takes slot 001 again.
+        // Job 9: each database opened after another one is copied to <name>_Backup.nnn; the
+        // counter runs 001..005 and then takes the oldest slot again.
         [Fact]
         public void Sicherung_rotiert_ueber_fuenf_Kopien()
         {
@@ -126,19 +128,22 @@ namespace NorvoRio.Tests
             IniConfig.SystemEinstellung |= 64ul;
             IniConfig.DatenbankBackUpCount = 1;
 
-            string[] folge = { "a", "b", "a", "b", "a", "b" };
-            foreach (string name in folge)
-                db.DB_MakeBackup(name);
+            // a, b, a, b ... eleven times: a gets slots 1, 3, 5, 2, 4 and then 1 again.
+            for (int i = 0; i < 11; i++)
+                db.DB_MakeBackup((i % 2 == 0) ? "a" : "b");
             // The same database twice in a row is copied once.
-            db.DB_MakeBackup("b");
+            db.DB_MakeBackup("a");
 
-            Assert.True(File.Exists(Path.Combine(ordner, "b_Backup.001")));
-            Assert.True(File.Exists(Path.Combine(ordner, "b_Backup.002")));
-            Assert.False(File.Exists(Path.Combine(ordner, "a_Backup.001")));
-            Assert.True(File.Exists(Path.Combine(ordner, "a_Backup.003")));
+            Assert.Equal(5, Directory.GetFiles(ordner, "a_Backup.*").Length);
+            Assert.Equal(5, Directory.GetFiles(ordner, "b_Backup.*").Length);
             Assert.True(File.Exists(Path.Combine(ordner, "a_Backup.005")));
-            Assert.Equal(2, IniConfig.DatenbankBackUpCount);
             Assert.False(File.Exists(Path.Combine(ordner, "a_Backup.006")));
+            Assert.Equal(2, IniConfig.DatenbankBackUpCount);
+
+            // Without the setting bit no copy is made.
+            IniConfig.SystemEinstellung &= ~64ul;
+            db.DB_MakeBackup("b");
+            Assert.Equal(2, IniConfig.DatenbankBackUpCount);
         }
 
         // Job 17: a user sequence is saved into the customer database (where the lists and the
