@@ -39,6 +39,7 @@ cd "$lauf"
 [ -f netz.txt ] || echo 1 > netz.txt
 [ -f akku.txt ] || printf 'spannung_mV=4100\nstrom_mA=-300\nladung_mAh=1800\n' > akku.txt
 [ -f geraet.txt ] || cp "$wurzel/stubs/geraet_gut.txt" geraet.txt
+[ -f tag.txt ] || cp "$wurzel/stubs/rfid_tag.txt" tag.txt
 touch geraete_meldungen.txt
 export MONO_IOMAP=all
 export NORVORIO_NETZ_FILE=$lauf/netz.txt
@@ -60,7 +61,7 @@ done
 sleep 0.5
 python3 "$wurzel/stubs/messgeraet.py" COM4.dev geraet.txt 2>messgeraet.log & hintergrund+=($!)
 python3 "$wurzel/stubs/drucker.py" COM7.dev druck.txt 2>drucker.log & hintergrund+=($!)
-python3 "$wurzel/stubs/rfid_hf40.py" COM8.dev "${NORVORIO_TAG-$wurzel/stubs/rfid_tag.txt}" 2>rfid.log & hintergrund+=($!)
+python3 "$wurzel/stubs/rfid_hf40.py" COM8.dev "${NORVORIO_TAG-tag.txt}" 2>rfid.log & hintergrund+=($!)
 python3 "$wurzel/stubs/update_server.py" "${NORVORIO_UPDATE_PORT-8080}" "$wurzel/stubs/update" 2>update.log & hintergrund+=($!)
 
 # No display of your own: a virtual one (:99), to look at with `DISPLAY=:99 import -window root bild.png`
