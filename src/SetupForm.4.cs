@@ -169,7 +169,7 @@ namespace NorvoRio
                             // comboBox_benutzer_SelectedIndexChanged and fill the input fields
                             // again before they are cleared below.
                             comboBox_pruefer_benutzer.SelectedIndexChanged -= new System.EventHandler(comboBox_benutzer_SelectedIndexChanged);
-                            MainForm.myTelveren700DB.DBSelectComboBoxBenutzer(comboBox_pruefer_benutzer, daten.vorname + ", " + daten.nachname);
+                            MainForm.myTelveren700DB.DBSelectComboBoxBenutzer(comboBox_pruefer_benutzer, daten.nachname + ", " + daten.vorname);
                             comboBox_pruefer_benutzer.SelectedIndexChanged += new System.EventHandler(comboBox_benutzer_SelectedIndexChanged);
                             textBox_pruefer_vorname.Text = "";
                             textBox_pruefer_nachname.Text = "";
