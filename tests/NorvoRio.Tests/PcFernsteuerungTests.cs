@@ -1,0 +1,215 @@
+using System;
+using System.Collections.Concurrent;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace NorvoRio.Tests
+{
+    /// <summary>
+    /// Job 24, PC remote control: with the PC setting chosen, MainForm.InitRS232Port opens the
+    /// program's SeriellerPcPort on a socat pty pair in a temp folder (NORVORIO_COM2); the test is
+    /// the PC on the other end and sends ASCII lines. SeriellerPcPort hands them to MainForm's
+    /// PcService and timer_pc_start through Invoke, so the test thread pumps the messages of the
+    /// MainForm it created while a second thread talks to the port. Modal forms that a started
+    /// test opens are closed as a user would (Zurück); without a window manager Form.Activated
+    /// never fires, so TestForm does not start its measurement here.
+    /// </summary>
+    [Collection("Programmzustand")]
+    public class PcFernsteuerungTests : IDisposable
+    {
+        private readonly string ordner = Path.Combine(Path.GetTempPath(), "norvorio-pc-" + Guid.NewGuid().ToString("N"));
+        private readonly string portName = IniConfig.PortNamePcPort;
+        private readonly string alterPfad;
+        private readonly ulong alteEinstellung = IniConfig.SystemEinstellung;
+        private readonly SeriellerPcPort alterPort = MainForm.myPcPort;
+        private readonly Process socat;
+        private readonly Messgeraet mu;
+        private readonly MainForm mainForm;
+        private FileStream pc;
+        private readonly BlockingCollection<string> antworten = new BlockingCollection<string>();
+
+        public PcFernsteuerungTests()
+        {
+            Directory.CreateDirectory(ordner);
+            ProcessStartInfo info = new ProcessStartInfo("socat", "pty,link=" + portName + ",raw,echo=0 pty,link=" + portName + ".dev,raw,echo=0");
+            info.WorkingDirectory = ordner;
+            info.UseShellExecute = false;
+            socat = Process.Start(info);
+            for (int i = 0; i < 50 && !File.Exists(Path.Combine(ordner, portName + ".dev")); i++)
+                Thread.Sleep(100);
+            alterPfad = Environment.GetEnvironmentVariable("NORVORIO_" + portName);
+            Environment.SetEnvironmentVariable("NORVORIO_" + portName, Path.Combine(ordner, portName));
+
+            mu = new Messgeraet();
+            MainForm.batterie_betrieb_on = false;
+            MainForm.myMessPort.SerMessPortDispose();
+            MainForm.myMessPort.CreateMessPort();
+
+            mainForm = new MainForm();
+            IntPtr handle = mainForm.Handle;
+            // what MainForm_Load does for the port; a port closed by an earlier MainForm is new here
+            MainForm.myPcPort = new SeriellerPcPort();
+            MainForm.myPcPort.myMainForm = mainForm;
+            MainForm.remote = false;
+            MainForm.pc_start = false;
+            MainForm.pc_test_kenn = null;
+
+            // system settings, interface "PC" (SetupForm: radioButton_pc, bit 10)
+            IniConfig.SystemEinstellung = (alteEinstellung & ~(256ul | 2048ul)) | 1024ul;
+            MainForm.InitRS232Port();
+
+            pc = new FileStream(Path.Combine(ordner, portName + ".dev"), FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+            Thread leser = new Thread(Lesen);
+            leser.IsBackground = true;
+            leser.Start();
+        }
+
+        public void Dispose()
+        {
+            MainForm.myPcPort.ClosePcPort();
+            MainForm.myPcPort.Dispose();
+            MainForm.myPcPort = alterPort;
+            MainForm.remote = false;
+            MainForm.pc_start = false;
+            MainForm.pc_test_kenn = null;
+            IniConfig.SystemEinstellung = alteEinstellung;
+            mainForm.Dispose();
+            MainForm.myMessPort.SerMessPortDispose();
+            mu.Dispose();
+            try { pc.Close(); } catch (Exception) { }
+            try { socat.Kill(); socat.WaitForExit(2000); } catch (Exception) { }
+            Environment.SetEnvironmentVariable("NORVORIO_" + portName, alterPfad);
+            try { Directory.Delete(ordner, true); } catch (Exception) { }
+        }
+
+        // the PC's receive side: every reply ends in CR LF
+        private void Lesen()
+        {
+            StringBuilder zeile = new StringBuilder();
+            byte[] puffer = new byte[256];
+            try
+            {
+                int n;
+                while ((n = pc.Read(puffer, 0, puffer.Length)) > 0)
+                {
+                    foreach (char c in Encoding.ASCII.GetString(puffer, 0, n))
+                    {
+                        if (c == '\n')
+                        {
+                            antworten.Add(zeile.ToString().TrimEnd('\r'));
+                            zeile.Clear();
+                        }
+                        else
+                            zeile.Append(c);
+                    }
+                }
+            }
+            catch (Exception) { }
+        }
+
+        private string Anfrage(string befehl)
+        {
+            byte[] daten = Encoding.ASCII.GetBytes(befehl + "\r\n");
+            pc.Write(daten, 0, daten.Length);
+            pc.Flush();
+            string antwort;
+            return antworten.TryTake(out antwort, 10000) ? antwort : "(keine Antwort)";
+        }
+
+        // Runs the PC side on its own thread while this thread pumps the UI messages; whatever
+        // modal form is still open at the end is closed as the user would.
+        private void Sitzung(Action pcSeite)
+        {
+            Exception fehler = null;
+            bool fertig = false;
+            Thread t = new Thread(() =>
+            {
+                try { pcSeite(); }
+                catch (Exception ex) { fehler = ex; }
+                finally
+                {
+                    for (int i = 0; i < 20 && ModalerDialog() != null; i++)
+                    {
+                        mainForm.Invoke((Action)(() => { Form f = ModalerDialog(); if (f != null) f.DialogResult = DialogResult.Abort; }));
+                        Thread.Sleep(200);
+                    }
+                    fertig = true;
+                }
+            });
+            t.IsBackground = true;
+            t.Start();
+            DateTime ende = DateTime.Now.AddSeconds(60);
+            while (!fertig && DateTime.Now < ende)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+            if (fehler != null)
+                throw new Exception("PC-Seite", fehler);
+            Assert.True(fertig);
+        }
+
+        private Form ModalerDialog()
+        {
+            Form gefunden = null;
+            mainForm.Invoke((Action)(() => gefunden = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal)));
+            return gefunden;
+        }
+
+        /// <summary>
+        /// A remote session: standard and class are chosen, RPE is started (after Setup was
+        /// opened, which clears the test identifier of the working data), its values are read with
+        /// ?MW; back in the main menu an unknown command is answered "Fehler".
+        /// </summary>
+        [Fact]
+        public void Fernsteuerung_Norm_Klasse_RPE_Messwerte_und_unbekannter_Befehl()
+        {
+            // what MainForm's Setup button does to the working data
+            MainForm.myDaten.SetTestKenner(MainForm.myDaten.StringToByteArray(null));
+            Sitzung(() =>
+            {
+                Assert.Equal("OK", Anfrage("*REMOTE"));
+                Assert.Equal("OK", Anfrage("*VDE701"));
+                Assert.Equal("OK", Anfrage("*SKL1"));
+                Assert.Equal("OK", Anfrage("RPE"));
+                Assert.StartsWith("RPE;", Anfrage("?MW"));
+                Assert.True(MainForm.pc_start);
+
+                // the user leaves the test form and the info form (Zurück)
+                for (int i = 0; i < 50 && MainForm.pc_start; i++)
+                {
+                    mainForm.Invoke((Action)(() => { Form f = Application.OpenForms.Cast<Form>().LastOrDefault(d => d.Visible && d.Modal); if (f != null) f.DialogResult = DialogResult.Abort; }));
+                    Thread.Sleep(200);
+                }
+                Assert.False(MainForm.pc_start);
+
+                Assert.Equal("Fehler", Anfrage("*XYZ"));
+                Assert.Equal("Fehler", Anfrage("?MW"));
+                Assert.Equal("OK", Anfrage("*LOCAL"));
+            });
+            Assert.False(MainForm.remote);
+            Assert.Contains("rx 01 len 0", mu.Protokoll);
+        }
+
+        /// <summary>
+        /// Outside remote mode only *REMOTE is taken: a test name and *LOCAL are answered "Fehler".
+        /// </summary>
+        [Fact]
+        public void Ohne_REMOTE_wird_kein_Test_gestartet()
+        {
+            Sitzung(() =>
+            {
+                Assert.Equal("Fehler", Anfrage("RPE"));
+                Assert.Equal("Fehler", Anfrage("*LOCAL"));
+                Assert.Equal("Fehler", Anfrage("*VDE701"));
+            });
+            Assert.False(MainForm.pc_start);
+            Assert.False(MainForm.remote);
+        }
+    }
+}
