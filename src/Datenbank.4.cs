@@ -290,7 +290,7 @@ namespace NorvoRio
                                 daten.MwDat.IBAusgMwDat.mw_ib_dc            = Convert.ToSingle(DBDrErg["Ergebnisse_IB_mw_ib_schw_dc"]);
                                 daten.MwDat.IBAusgMwDat.mw_ib_dc_peak       = Convert.ToSingle(DBDrErg["Ergebnisse_IB_mw_ib_schw_dc_peak"]);
                                 daten.MwDat.IBAusgMwDat.mw_uvers            = Convert.ToSingle(DBDrErg["Ergebnisse_IB_mw_ib_schw_uvers"]);
-                                daten.MwDat.IBAusgMwDat.gw_ib_rms           = Convert.ToSingle(DBDrErg["Ergebnisse_IB_gw_ib_rms"]);
+                                daten.MwDat.IBAusgMwDat.gw_ib_rms           = Convert.ToSingle(DBDrErg["Ergebnisse_IB_gw_ib_schw_rms"]);
                                 daten.MwDat.IBAusgMwDat.gw_ib_ac            = Convert.ToSingle(DBDrErg["Ergebnisse_IB_gw_ib_schw_ac"]);
                                 daten.MwDat.IBAusgMwDat.gw_ib_dc            = Convert.ToSingle(DBDrErg["Ergebnisse_IB_gw_ib_schw_dc"]);
                                 daten.MwDat.IBAusgMwDat.mw_ib_reserve1      = Convert.ToSingle(DBDrErg["Ergebnisse_IB_mw_schw_reserve1"]);
@@ -363,7 +363,7 @@ namespace NorvoRio
                                 daten.MwDat.PelvMwDat.gw_pelv_schw_upeak        = Convert.ToSingle(DBDrErg["Ergebnisse_Pelv_gw_schw_upeak"]);
                                 daten.MwDat.PelvMwDat.mw_pelv_reserve1          = Convert.ToSingle(DBDrErg["Ergebnisse_Pelv_mw_reserve1"]);
                                 daten.MwDat.PelvMwDat.mw_pelv_reserve2          = Convert.ToSingle(DBDrErg["Ergebnisse_Pelv_mw_reserve2"]);
-                                daten.GwDat.PelvGwDat.gw_pelv_upelv_peak        = Convert.ToSingle(DBDrErg["Ergebnisse_GPELV_upelv"]);
+                                daten.GwDat.PelvGwDat.gw_pelv_upelv_peak        = Convert.ToSingle(DBDrErg["Ergebnisse_GPELV_upelv_peak"]);
                                 daten.GwDat.PelvGwDat.gw_pelv_schw_upek         = Convert.ToSingle(DBDrErg["Ergebnisse_GPELV_schw_upeak"]);
                                 daten.GwDat.PelvGwDat.gw_pelv_reserve1          = Convert.ToSingle(DBDrErg["Ergebnisse_GPELV_reserve1"]);
                                 daten.GwDat.PelvGwDat.gw_pelv_reserve2          = Convert.ToSingle(DBDrErg["Ergebnisse_GPELV_reserve2"]);

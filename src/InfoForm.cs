@@ -630,8 +630,8 @@ namespace NorvoRio
                 }
 
                 // Under Mono the form shown again after a closed checklist dialog is not always
-                // activated; the button row of this test is set here as well.
-                SetButtonAll();
+                // activated; the first activation of a run (flags reset, button row) is done here.
+                InfoForm_Activated(this, EventArgs.Empty);
                 SetInfoBox();
                 SetGrenzWerteBox();
 

@@ -127,7 +127,7 @@ namespace NorvoRio
                 MainForm.myDrucker.WriteString(myMwDaten.RSLMwDat.gw_rsl.ToString("#0.0##") + " " + "Ω" + "\r\n");
                 MainForm.myDrucker.WriteString(Program.Texte.GetString("test_frm_rsl_anz_messp_str") + ":");
                 MainForm.myDrucker.SetHorizTab(15);
-                MainForm.myDrucker.WriteString(myMwDaten.RSLMwDat.anz_mess_stellen.ToString("#0"));
+                MainForm.myDrucker.WriteString(myMwDaten.RSLMwDat.anz_mess_stellen.ToString("#0") + "\r\n");
             }
 
             //nach dem RSL Ergebnis wird RIso L+N/PE gedruckt
@@ -404,6 +404,7 @@ namespace NorvoRio
             {
                 MainForm.myDrucker.WriteString(Program.Texte.GetString("test_frm_upelv_str") + ":");
                 MainForm.myDrucker.SetHorizTab(15);
+                MainForm.myDrucker.WriteString(myMwDaten.PelvMwDat.mw_pelv_upelv_rms_peak.ToString("##0.0 V"));
                 MainForm.myDrucker.SetHorizTab(25);
                 MainForm.myDrucker.WriteString(myMwDaten.PelvMwDat.gw_pelv_upelv_rms_peak.ToString("##0.0 V") + "\r\n");
             }

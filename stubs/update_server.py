@@ -13,29 +13,38 @@
 #
 # The zip: the folder FOLDER/inhalt/ is packed at start (in memory) into a zip that is served as
 # Update_GUI_2.00_IMG.zip, the name the code asks for (another name with --zip NAME). So only
-# text is kept in the repo; a real zip file of that name in FOLDER takes precedence.
+# text is kept in the repo; a real zip file of that name in FOLDER takes precedence. Its entries
+# are named "./NAME": the code unpacks each entry with base folder "" (the device's root, the
+# working folder here), and DotNetZip cannot unpack an entry without a folder part there (it
+# tries to create the folder ""). "./NAME" lands in the working folder: start the program from
+# its own folder, and the files of inhalt/ are unpacked into the program's folder.
 #
 # UpdateJob.txt: the code joins all lines of the file and reads the three characters after
 # "Version=" as a number (e.g. "Version=201" = 2.01); from 200 on (the program's own version,
-# Konstanten.GUI_VERSION = 200) it offers the update. Everything else in the file is ignored;
-# it must not contain "Version=" a second time before that line.
+# Konstanten.GUI_VERSION = 200) it offers the update. Only the first "Version=" counts; the
+# rest of the file is ignored. A file without it, or with no number there, ends the update quietly.
 import argparse
 import io
 import os
 import sys
+import time
 import zipfile
 from http.server import BaseHTTPRequestHandler, HTTPServer
 from urllib.parse import urlsplit, unquote
 
 
 def packe_ordner(ordner):
-    """Packs all files below ordner into a zip (names relative to ordner) and returns its bytes."""
+    """Packs all files below ordner into a zip, entry names "./" + path relative to ordner."""
     puffer = io.BytesIO()
     with zipfile.ZipFile(puffer, "w", zipfile.ZIP_DEFLATED) as zf:
         for wurzel, _, dateien in os.walk(ordner):
             for name in sorted(dateien):
                 pfad = os.path.join(wurzel, name)
-                zf.write(pfad, os.path.relpath(pfad, ordner).replace(os.sep, "/"))
+                info = zipfile.ZipInfo("./" + os.path.relpath(pfad, ordner).replace(os.sep, "/"),
+                                       time.localtime(os.path.getmtime(pfad))[:6])
+                info.compress_type = zipfile.ZIP_DEFLATED
+                with open(pfad, "rb") as f:
+                    zf.writestr(info, f.read())
     return puffer.getvalue()
 
 

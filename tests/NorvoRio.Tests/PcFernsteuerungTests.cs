@@ -11,13 +11,13 @@ using Xunit;
 namespace NorvoRio.Tests
 {
     /// <summary>
-    /// Job 24, PC remote control: with the PC setting chosen, MainForm.InitRS232Port opens the
-    /// program's SeriellerPcPort on a socat pty pair in a temp folder (NORVORIO_COM2); the test is
-    /// the PC on the other end and sends ASCII lines. SeriellerPcPort hands them to MainForm's
-    /// PcService and timer_pc_start through Invoke, so the test thread pumps the messages of the
-    /// MainForm it created while a second thread talks to the port. Modal forms that a started
-    /// test opens are closed as a user would (Zurück); without a window manager Form.Activated
-    /// never fires, so TestForm does not start its measurement here.
+    /// Job 24, PC remote control: with the PC setting chosen, MainForm_Load (InitRS232Port) opens
+    /// the program's SeriellerPcPort on a socat pty pair in a temp folder (NORVORIO_COM2); the
+    /// test is the PC on the other end and sends ASCII lines from a second thread while MainForm
+    /// runs its message loop. SeriellerPcPort hands the lines to MainForm's PcService and
+    /// timer_pc_start through Invoke. Modal forms that a started test opens are left as a user
+    /// would (Zurück); without a window manager Form.Activated never fires, so TestForm does not
+    /// start its measurement here.
     /// </summary>
     [Collection("Programmzustand")]
     public class PcFernsteuerungTests : IDisposable
@@ -29,7 +29,7 @@ namespace NorvoRio.Tests
         private readonly SeriellerPcPort alterPort = MainForm.myPcPort;
         private readonly Process socat;
         private readonly Messgeraet mu;
-        private readonly MainForm mainForm;
+        private MainForm mainForm;
         private FileStream pc;
         private readonly BlockingCollection<string> antworten = new BlockingCollection<string>();
 
@@ -47,21 +47,17 @@ namespace NorvoRio.Tests
 
             mu = new Messgeraet();
             MainForm.batterie_betrieb_on = false;
+            // MainForm_Load creates the MU port anew on the stand-in
             MainForm.myMessPort.SerMessPortDispose();
-            MainForm.myMessPort.CreateMessPort();
 
-            mainForm = new MainForm();
-            IntPtr handle = mainForm.Handle;
-            // what MainForm_Load does for the port; a port closed by an earlier MainForm is new here
+            // a port closed by an earlier MainForm is new here; MainForm_Load hands it the form
             MainForm.myPcPort = new SeriellerPcPort();
-            MainForm.myPcPort.myMainForm = mainForm;
             MainForm.remote = false;
             MainForm.pc_start = false;
             MainForm.pc_test_kenn = null;
-
-            // system settings, interface "PC" (SetupForm: radioButton_pc, bit 10)
+            // system settings, interface "PC" (SetupForm: radioButton_pc, bit 10): MainForm_Load
+            // opens the PC port through InitRS232Port
             IniConfig.SystemEinstellung = (alteEinstellung & ~(256ul | 2048ul)) | 1024ul;
-            MainForm.InitRS232Port();
 
             pc = new FileStream(Path.Combine(ordner, portName + ".dev"), FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
             Thread leser = new Thread(Lesen);
@@ -78,7 +74,6 @@ namespace NorvoRio.Tests
             MainForm.pc_start = false;
             MainForm.pc_test_kenn = null;
             IniConfig.SystemEinstellung = alteEinstellung;
-            mainForm.Dispose();
             MainForm.myMessPort.SerMessPortDispose();
             mu.Dispose();
             try { pc.Close(); } catch (Exception) { }
@@ -118,47 +113,91 @@ namespace NorvoRio.Tests
             pc.Write(daten, 0, daten.Length);
             pc.Flush();
             string antwort;
-            return antworten.TryTake(out antwort, 10000) ? antwort : "(keine Antwort)";
+            return antworten.TryTake(out antwort, 10000) ? antwort : "(keine Antwort auf " + befehl + ")";
         }
 
-        // Runs the PC side on its own thread while this thread pumps the UI messages; whatever
-        // modal form is still open at the end is closed as the user would.
+        // MainForm runs as on the device: Load, login as guest, then the PC side talks to the
+        // port on its own thread. At the end whatever modal form is still open is left with
+        // Zurück (Abort) and the main form is closed.
         private void Sitzung(Action pcSeite)
         {
+            string gast = Program.Texte.GetString("button_gast_str");
             Exception fehler = null;
-            bool fertig = false;
-            Thread t = new Thread(() =>
+            bool geladen = false, gestartet = false, fertig = false;
+            DateTime ende = DateTime.Now.AddSeconds(90);
+
+            // the program runs in its own folder, where it finds minshell.exe on exit
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            mainForm = new MainForm();
+            mainForm.Shown += (s, e) => geladen = true;
+            System.Windows.Forms.Timer bediener = new System.Windows.Forms.Timer { Interval = 200 };
+            bediener.Tick += (s, e) =>
             {
-                try { pcSeite(); }
-                catch (Exception ex) { fehler = ex; }
-                finally
+                Form dialog = ModalerDialog();
+                if (!gestartet)
                 {
-                    for (int i = 0; i < 20 && ModalerDialog() != null; i++)
+                    if (dialog is AnmeldeForm)
+                        Knopf(dialog, gast).PerformClick();
+                    else if (dialog != null)
+                        dialog.DialogResult = DialogResult.No;
+                    else if (geladen)
                     {
-                        mainForm.Invoke((Action)(() => { Form f = ModalerDialog(); if (f != null) f.DialogResult = DialogResult.Abort; }));
-                        Thread.Sleep(200);
+                        gestartet = true;
+                        Thread t = new Thread(() =>
+                        {
+                            try { pcSeite(); }
+                            catch (Exception ex) { fehler = ex; }
+                            finally { fertig = true; }
+                        });
+                        t.IsBackground = true;
+                        t.Start();
                     }
-                    fertig = true;
                 }
-            });
-            t.IsBackground = true;
-            t.Start();
-            DateTime ende = DateTime.Now.AddSeconds(60);
-            while (!fertig && DateTime.Now < ende)
-            {
-                Application.DoEvents();
-                Thread.Sleep(10);
-            }
+                else if (fertig || DateTime.Now > ende)
+                {
+                    if (dialog != null)
+                        dialog.DialogResult = DialogResult.Abort;
+                    else
+                    {
+                        bediener.Stop();
+                        mainForm.Close();
+                    }
+                }
+            };
+            bediener.Start();
+            Application.Run(mainForm);
+
             if (fehler != null)
                 throw new Exception("PC-Seite", fehler);
             Assert.True(fertig);
         }
 
-        private Form ModalerDialog()
+        private static Form ModalerDialog()
         {
-            Form gefunden = null;
-            mainForm.Invoke((Action)(() => gefunden = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal)));
-            return gefunden;
+            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+        }
+
+        // the user leaves the open test form and info form with Zurück
+        private void Zurueck()
+        {
+            for (int i = 0; i < 50 && MainForm.pc_start; i++)
+            {
+                mainForm.Invoke((Action)(() => { Form f = ModalerDialog(); if (f != null) f.DialogResult = DialogResult.Abort; }));
+                Thread.Sleep(200);
+            }
+        }
+
+        private static GradientFilledButton Knopf(Control eltern, string text)
+        {
+            foreach (Control c in eltern.Controls)
+            {
+                if (c is GradientFilledButton && c.Text == text)
+                    return (GradientFilledButton)c;
+                GradientFilledButton k = Knopf(c, text);
+                if (k != null)
+                    return k;
+            }
+            return null;
         }
 
         /// <summary>
@@ -169,10 +208,10 @@ namespace NorvoRio.Tests
         [Fact]
         public void Fernsteuerung_Norm_Klasse_RPE_Messwerte_und_unbekannter_Befehl()
         {
-            // what MainForm's Setup button does to the working data
-            MainForm.myDaten.SetTestKenner(MainForm.myDaten.StringToByteArray(null));
             Sitzung(() =>
             {
+                // what MainForm's Setup button does to the working data
+                MainForm.myDaten.SetTestKenner(MainForm.myDaten.StringToByteArray(null));
                 Assert.Equal("OK", Anfrage("*REMOTE"));
                 Assert.Equal("OK", Anfrage("*VDE701"));
                 Assert.Equal("OK", Anfrage("*SKL1"));
@@ -180,12 +219,7 @@ namespace NorvoRio.Tests
                 Assert.StartsWith("RPE;", Anfrage("?MW"));
                 Assert.True(MainForm.pc_start);
 
-                // the user leaves the test form and the info form (Zurück)
-                for (int i = 0; i < 50 && MainForm.pc_start; i++)
-                {
-                    mainForm.Invoke((Action)(() => { Form f = Application.OpenForms.Cast<Form>().LastOrDefault(d => d.Visible && d.Modal); if (f != null) f.DialogResult = DialogResult.Abort; }));
-                    Thread.Sleep(200);
-                }
+                Zurueck();
                 Assert.False(MainForm.pc_start);
 
                 Assert.Equal("Fehler", Anfrage("*XYZ"));

@@ -117,6 +117,37 @@ namespace NorvoRio.Tests
             Assert.Equal("Werkstatt", gelesen.abteilung);
         }
 
+        // Job 8: a stored result of a device is found again by its test date (the "Messwerte" view).
+        [Fact]
+        public void Altes_Ergebnis_wird_nach_Pruefdatum_gefunden()
+        {
+            DatenBank db = OhneSplash();
+            NeueDatenbank("werk");
+            KundenDat kunde = new KundenDat();
+            kunde.name = "Muster GmbH"; kunde.strasse = "Hauptstr. 5"; kunde.plz = "12345";
+            ComboBox kunden = new ComboBox();
+            Assert.True(db.DBAddNewKundeDB("werk", ref kunden, kunde, new KundenDat()));
+            long kunden_index = Convert.ToInt64(db.DBGetKundenRowsByName("werk", "Muster GmbH")["Kunden_Index"]);
+
+            GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
+            geraet.ident_nr = "G0001"; geraet.bezeichnung = "Bohrmaschine"; geraet.pruefintervall = 12;
+            geraet.pr_datum = Konstanten.MYNULLDATE; geraet.next_pruefung = new DateTime(2027, 12, 14);
+            geraet.sicht_pr_pruef = new uint[0];
+            Assert.True(db.DBAddNewGeraetDB(new ComboBox(), "werk", kunden_index, "Muster GmbH", ref geraet));
+
+            ZalsazoDat ergebnis = MainForm.myDaten.GetZalsazoDat();
+            DateTime datum = new DateTime(2026, 12, 14, 10, 30, 0);
+            ergebnis.Ergebnisse.pr_datum = datum;
+            ergebnis.Ergebnisse.pr_ablauf_name = "VDE 0701-0702 SK I";
+            ergebnis.Ergebnisse.auftrags_nr = "A-42";
+            Assert.True(db.DBSetZalsazoErgebnisse("werk", ergebnis, "G0001", kunden_index));
+
+            ZalsazoDat gelesen = MainForm.myDaten.GetZalsazoDat();
+            Assert.True(db.DBGetZalsazoErgebnisse("werk", ref gelesen, "G0001", kunden_index, datum));
+            Assert.Equal("A-42", gelesen.Ergebnisse.auftrags_nr);
+            Assert.Equal(datum, gelesen.Ergebnisse.pr_datum);
+        }
+
         // Job 9: each database opened after another one is copied to <name>_Backup.nnn; the
         // counter runs 001..005 and then takes the oldest slot again.
         [Fact]
