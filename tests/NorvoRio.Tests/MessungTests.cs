@@ -156,12 +156,19 @@ namespace NorvoRio.Tests
                     TestForm form = new TestForm();
                     try
                     {
+                        MainForm.myDaten.SetTestKenner(MainForm.myDaten.StringToByteArray("RSL"));   // the RPE button
                         MainForm.myDaten.ClrSlStatus(1);                        // 200 mA
+                        // The limits as read at start-up; the RPE limit goes to the unit with the
+                        // control data, as InfoForm does on Start.
+                        Assert.True(MainForm.myMessPort.ReadDaten(false, 29, 32768ul));
+                        MainForm.myDaten.SetGrenzWert1(MainForm.myDaten.GetRSLGwDat().gw_rsl);
+                        Assert.True(MainForm.myMessPort.SendSteuerDat());
                         MainForm.myDaten.SetSysStatus(MainForm.Normalzustand);  // measurement running
                         form.CheckMessWert("RSL");
 
                         Assert.Equal(fall.Item3, MainForm.myDaten.GetRSLMwDat().mw_rsl, 3);
-                        Assert.Equal("0.300 Ω", ((TextBox)Feld(form, "gw_textBox1")).Text);
+                        Assert.Equal(0.3f, MainForm.myDaten.GetRSLMwDat().gw_rsl);
+                        Assert.Equal(0.3f.ToString("#0.000") + " Ω", ((TextBox)Feld(form, "gw_textBox1")).Text);
                         Assert.Equal(fall.Item2, (bool)Feld(form, "auswertung_ok"));
                     }
                     finally
