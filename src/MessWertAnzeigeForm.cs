@@ -99,6 +99,9 @@ namespace NorvoRio
             private void MessWertAnzeige_Load(object sender, System.EventArgs e)
             {
                 MainForm.WaitCursorClr();
+                // Under Mono the form shown again after a closed message box is not always
+                // activated; the first activation (result stamped and shown) is done here.
+                MessWertAnzeige_Activated(this, EventArgs.Empty);
             }
 
             /// <summary>

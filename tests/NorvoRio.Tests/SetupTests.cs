@@ -130,10 +130,10 @@ namespace NorvoRio.Tests
             long kunden_index = Convert.ToInt64(db.DBGetKundenRowsByName("werk", "Muster GmbH")["Kunden_Index"]);
 
             GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
-            geraet.ident_nr = "G0001"; geraet.bezeichnung = "Bohrmaschine"; geraet.pruefintervall = 12;
+            geraet.ident_nr = "G0001"; geraet.bezeichnung = "Bohrmaschine"; geraet.hersteller = ""; geraet.serien_nr = "";
+            geraet.abteilung = ""; geraet.bemerkung = ""; geraet.pr_ablauf_name = "VDE 0701-0702 SK I"; geraet.pruefintervall = 12;
             geraet.pr_datum = Konstanten.MYNULLDATE; geraet.next_pruefung = new DateTime(2027, 12, 14);
-            geraet.sicht_pr_pruef = new uint[0];
-            Assert.True(db.DBAddNewGeraetDB(new ComboBox(), "werk", kunden_index, "Muster GmbH", ref geraet));
+            Assert.True(db.DBSetZalsazoGeraete("werk", ref geraet, kunden_index));
 
             ZalsazoDat ergebnis = MainForm.myDaten.GetZalsazoDat();
             DateTime datum = new DateTime(2026, 12, 14, 10, 30, 0);
