@@ -131,7 +131,7 @@ namespace NorvoRio.Tests
 
             GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
             geraet.ident_nr = "G0001"; geraet.bezeichnung = "Bohrmaschine"; geraet.hersteller = ""; geraet.serien_nr = "";
-            geraet.abteilung = ""; geraet.bemerkung = ""; geraet.pr_ablauf_name = "VDE 0701-0702 SK I"; geraet.pruefintervall = 12;
+            geraet.abteilung = ""; geraet.bemerkung = ""; geraet.pr_ablauf_name = "VDE 0701-0702 SK I"; geraet.pr_ablauf_index = 1; geraet.pruefintervall = 12;
             geraet.pr_datum = Konstanten.MYNULLDATE; geraet.next_pruefung = new DateTime(2027, 12, 14);
             Assert.True(db.DBSetZalsazoGeraete("werk", ref geraet, kunden_index));
 
