@@ -300,6 +300,15 @@ namespace NorvoRio
 
 
         /// <summary>
+        /// Each limit tab shows the current limits when it is chosen (SetTabSetupValue also resets
+        /// the save key for the tab).
+        /// </summary>
+        private void tabSetup_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            SetTabSetupValue(tabSetup.SelectedIndex, MainForm.myDaten.GetGwDat());
+        }
+
+        /// <summary>
         /// Remembers the text box or combo box that last had focus, so the input key knows which
         /// one to edit. Only one of the two is ever set. The key buffer starts empty for the new
         /// field.

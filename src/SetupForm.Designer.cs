@@ -549,6 +549,7 @@ namespace NorvoRio
             this.tabSetup.Name = "tabSetup";
             this.tabSetup.Size = new System.Drawing.Size(640, 408);
             this.tabSetup.TabIndex = 0;
+            this.tabSetup.SelectedIndexChanged += new System.EventHandler(this.tabSetup_SelectedIndexChanged);
             // 
             // tabPage_RSL
             // 

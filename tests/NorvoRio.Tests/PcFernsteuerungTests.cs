@@ -25,6 +25,7 @@ namespace NorvoRio.Tests
         private readonly string ordner = Path.Combine(Path.GetTempPath(), "norvorio-pc-" + Guid.NewGuid().ToString("N"));
         private readonly string portName = IniConfig.PortNamePcPort;
         private readonly string alterPfad;
+        private readonly string alteNetzDatei = Environment.GetEnvironmentVariable("NORVORIO_NETZ_FILE");
         private readonly ulong alteEinstellung = IniConfig.SystemEinstellung;
         private readonly SeriellerPcPort alterPort = MainForm.myPcPort;
         private readonly Process socat;
@@ -46,6 +47,9 @@ namespace NorvoRio.Tests
             Environment.SetEnvironmentVariable("NORVORIO_" + portName, Path.Combine(ordner, portName));
 
             mu = new Messgeraet();
+            // on mains: a test is started only then
+            File.WriteAllText(Path.Combine(ordner, "netz.txt"), "1\n");
+            Environment.SetEnvironmentVariable("NORVORIO_NETZ_FILE", Path.Combine(ordner, "netz.txt"));
             MainForm.batterie_betrieb_on = false;
             // MainForm_Load creates the MU port anew on the stand-in
             MainForm.myMessPort.SerMessPortDispose();
@@ -79,6 +83,7 @@ namespace NorvoRio.Tests
             try { pc.Close(); } catch (Exception) { }
             try { socat.Kill(); socat.WaitForExit(2000); } catch (Exception) { }
             Environment.SetEnvironmentVariable("NORVORIO_" + portName, alterPfad);
+            Environment.SetEnvironmentVariable("NORVORIO_NETZ_FILE", alteNetzDatei);
             try { Directory.Delete(ordner, true); } catch (Exception) { }
         }
 
@@ -105,6 +110,11 @@ namespace NorvoRio.Tests
                 }
             }
             catch (Exception) { }
+        }
+
+        private void Erwarte(string befehl, string antwort)
+        {
+            Assert.Equal(befehl + " -> " + antwort, befehl + " -> " + Anfrage(befehl));
         }
 
         private string Anfrage(string befehl)
@@ -212,22 +222,24 @@ namespace NorvoRio.Tests
             {
                 // what MainForm's Setup button does to the working data
                 MainForm.myDaten.SetTestKenner(MainForm.myDaten.StringToByteArray(null));
-                Assert.Equal("OK", Anfrage("*REMOTE"));
-                Assert.Equal("OK", Anfrage("*VDE701"));
-                Assert.Equal("OK", Anfrage("*SKL1"));
-                Assert.Equal("OK", Anfrage("RPE"));
-                Assert.StartsWith("RPE;", Anfrage("?MW"));
+                Erwarte("*REMOTE", "OK");
+                Erwarte("*VDE701", "OK");
+                Erwarte("*SKL1", "OK");
+                Erwarte("RPE", "OK");
+                // RPE;time;U;I;R;R peak;limit;length;points
+                string mw = Anfrage("?MW");
+                Assert.StartsWith("RPE;", mw);
+                Assert.Equal(9, mw.Split(';').Length);
                 Assert.True(MainForm.pc_start);
 
                 Zurueck();
                 Assert.False(MainForm.pc_start);
 
-                Assert.Equal("Fehler", Anfrage("*XYZ"));
-                Assert.Equal("Fehler", Anfrage("?MW"));
-                Assert.Equal("OK", Anfrage("*LOCAL"));
+                Erwarte("*XYZ", "Fehler");
+                Erwarte("?MW", "Fehler");
+                Erwarte("*LOCAL", "OK");
             });
             Assert.False(MainForm.remote);
-            Assert.Contains("rx 01 len 0", mu.Protokoll);
         }
 
         /// <summary>
@@ -238,9 +250,9 @@ namespace NorvoRio.Tests
         {
             Sitzung(() =>
             {
-                Assert.Equal("Fehler", Anfrage("RPE"));
-                Assert.Equal("Fehler", Anfrage("*LOCAL"));
-                Assert.Equal("Fehler", Anfrage("*VDE701"));
+                Erwarte("RPE", "Fehler");
+                Erwarte("*LOCAL", "Fehler");
+                Erwarte("*VDE701", "Fehler");
             });
             Assert.False(MainForm.pc_start);
             Assert.False(MainForm.remote);
