@@ -71,7 +71,8 @@ namespace NorvoRio
 
                 // The general fields are written for every run, whether or not any test bit is
                 // set. A run with no test bits still produces a results row.
-                dr_ergebnisse["Ergebnisse_Datum"] = daten.Ergebnisse.pr_datum;                                       //Erg_Datum
+                // stored to the second: DBGetZalsazoErgebnisse finds a result by this date as text
+                dr_ergebnisse["Ergebnisse_Datum"] = daten.Ergebnisse.pr_datum.AddTicks(-(daten.Ergebnisse.pr_datum.Ticks % TimeSpan.TicksPerSecond)); //Erg_Datum
                 dr_ergebnisse["Ergebnisse_Pruefablauf_Name"] = daten.Ergebnisse.pr_ablauf_name;                      //Erg_Pruefablauf_Name
                 dr_ergebnisse["Ergebnisse_Pruefablauf_Index"] = daten.Ergebnisse.pr_ablauf_index;                    //Erg_Pruefablauf_Index
                 dr_ergebnisse["Ergebnisse_Pruefablauf"] = daten.Ergebnisse.pr_ablauf;                                //Erg_Pruefablauf

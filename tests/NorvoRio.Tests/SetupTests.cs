@@ -136,7 +136,8 @@ namespace NorvoRio.Tests
             Assert.True(db.DBSetZalsazoGeraete("werk", ref geraet, kunden_index));
 
             ZalsazoDat ergebnis = MainForm.myDaten.GetZalsazoDat();
-            DateTime datum = new DateTime(2026, 12, 14, 10, 30, 0);
+            // saved as the program does, with DateTime.Now's fractions of a second
+            DateTime datum = new DateTime(2026, 12, 14, 10, 30, 0).AddMilliseconds(250);
             ergebnis.Ergebnisse.pr_datum = datum;
             ergebnis.Ergebnisse.pr_ablauf_name = "VDE 0701-0702 SK I";
             ergebnis.Ergebnisse.auftrags_nr = "A-42";
@@ -145,7 +146,7 @@ namespace NorvoRio.Tests
             ZalsazoDat gelesen = MainForm.myDaten.GetZalsazoDat();
             Assert.True(db.DBGetZalsazoErgebnisse("werk", ref gelesen, "G0001", kunden_index, datum));
             Assert.Equal("A-42", gelesen.Ergebnisse.auftrags_nr);
-            Assert.Equal(datum, gelesen.Ergebnisse.pr_datum);
+            Assert.Equal(datum.AddMilliseconds(-250), gelesen.Ergebnisse.pr_datum);
         }
 
         // Job 9: each database opened after another one is copied to <name>_Backup.nnn; the
