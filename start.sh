@@ -16,7 +16,7 @@ fi
 # Build when a source is newer than the program (NORVORIO_BIN: an output folder built elsewhere)
 bin=${NORVORIO_BIN-bin/Debug}
 if [ -z "${NORVORIO_BIN-}" ] && { [ ! -f bin/Debug/NorvoRio.exe ] || [ -n "$(find src stubs data NorvoRio.csproj -newer bin/Debug/NorvoRio.exe -print -quit)" ]; }; then
-    dotnet build NorvoRio.csproj -v quiet -nologo -clp:ErrorsOnly
+    dotnet build NorvoRio.csproj -v quiet -nologo -clp:"ErrorsOnly;NoSummary"
 fi
 
 # Run folder: program files always, settings and databases only when not there yet (they keep

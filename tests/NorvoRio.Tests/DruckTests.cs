@@ -85,25 +85,25 @@ namespace NorvoRio.Tests
         [Fact]
         public void Pruefprotokoll_mit_Identnummer_und_Messwert_wird_gedruckt()
         {
-            GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
-            geraet.ident_nr = "PROT-4711";
-            geraet.pruefintervall = 12;
-            MainForm.myDaten.SetGeraeteDat(geraet);
-            Ergebnisse ergebnisse = MainForm.myDaten.GetErgebnisse();
-            ergebnisse.pr_datum = DateTime.Now;
-            ergebnisse.pr_ablauf = 0x0004;
-            MainForm.myDaten.SetErgebnisse(ergebnisse);
-            MwDat mw = MainForm.myDaten.GetMwDat();
-            mw.RSLMwDat.mw_rsl_peak = 0.123f;
-            mw.RSLMwDat.gw_rsl = 0.3f;
-            MainForm.myDaten.SetMwDat(mw);
-
             using (Drucker drucker = new Drucker())
             using (MessWertAnzeige anzeige = new MessWertAnzeige())
             {
                 try
                 {
                     DruckerOeffnen();
+                    // The working data are set after the form is made: making it resets the results.
+                    GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
+                    geraet.ident_nr = "PROT-4711";
+                    geraet.pruefintervall = 12;
+                    MainForm.myDaten.SetGeraeteDat(geraet);
+                    Ergebnisse ergebnisse = MainForm.myDaten.GetErgebnisse();
+                    ergebnisse.pr_datum = DateTime.Now;
+                    ergebnisse.pr_ablauf = 0x0004;
+                    MainForm.myDaten.SetErgebnisse(ergebnisse);
+                    MwDat mw = MainForm.myDaten.GetMwDat();
+                    mw.RSLMwDat.mw_rsl_peak = 0.123f;
+                    mw.RSLMwDat.gw_rsl = 0.3f;
+                    MainForm.myDaten.SetMwDat(mw);
                     Aufruf(anzeige, "ErgebnisDrucken", MainForm.myDaten.GetGeraeteDat(), 0ul, 0x0004ul);
                 }
                 finally
