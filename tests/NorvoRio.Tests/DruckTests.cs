@@ -91,7 +91,7 @@ namespace NorvoRio.Tests
                 try
                 {
                     DruckerOeffnen();
-                    // The working data are set after the form is made: making it resets the results.
+                    // The working data are set just before printing (other tests leave their own there).
                     GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
                     geraet.ident_nr = "PROT-4711";
                     geraet.pruefintervall = 12;
