@@ -64,10 +64,10 @@ python3 "$wurzel/stubs/drucker.py" COM7.dev druck.txt 2>drucker.log & hintergrun
 python3 "$wurzel/stubs/rfid_hf40.py" COM8.dev "${NORVORIO_TAG-tag.txt}" 2>rfid.log & hintergrund+=($!)
 python3 "$wurzel/stubs/update_server.py" "${NORVORIO_UPDATE_PORT-8080}" "$wurzel/stubs/update" 2>update.log & hintergrund+=($!)
 
-# No display of your own: a virtual one (:99), to look at with `DISPLAY=:99 import -window root bild.png`
-# and to drive with `DISPLAY=:99 xdotool mousemove X Y click 1`
+# No display of your own: a virtual one (:50), to look at with `DISPLAY=:50 import -window root bild.png`
+# and to drive with `DISPLAY=:50 xdotool mousemove X Y click 1`
 if [ -z "${DISPLAY-}" ]; then
-    export DISPLAY=:${NORVORIO_DISPLAY-99}
+    export DISPLAY=:${NORVORIO_DISPLAY-50}
     Xvfb "$DISPLAY" -screen 0 640x480x24 -nolisten tcp >/dev/null 2>&1 & hintergrund+=($!)
     sleep 1
     # Forms are activated (Form.Activated) only where a window manager hands out the focus

@@ -43,8 +43,11 @@ namespace NorvoRio
             
             Application.Run(new MainForm());                        
             // Mono runs the finalizers of the forms still held when the program ends, after the
-            // display is closed; the login form's finalizer would then dispose it there and fail.
-            GC.SuppressFinalize(MainForm.anmeldeFrm);
+            // display is closed; a form's finalizer would then dispose it there and fail.
+            foreach (Type typ in typeof(Program).Assembly.GetTypes())
+                foreach (System.Reflection.FieldInfo feld in typ.GetFields(System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                    if (typeof(Form).IsAssignableFrom(feld.FieldType) && !feld.FieldType.ContainsGenericParameters && feld.GetValue(null) != null)
+                        GC.SuppressFinalize(feld.GetValue(null));
          }
     }
 }
