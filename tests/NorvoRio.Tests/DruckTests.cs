@@ -91,7 +91,7 @@ namespace NorvoRio.Tests
                 try
                 {
                     DruckerOeffnen();
-                    // The working data are set just before printing (other tests leave their own there).
+                    // The working data the protocol prints from: device, results, measured values.
                     GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
                     geraet.ident_nr = "PROT-4711";
                     geraet.pruefintervall = 12;
