@@ -176,6 +176,7 @@ namespace NorvoRio.Tests
             };
             bediener.Start();
             Application.Run(mainForm);
+            StartTests.PortsWieBeimStart();
 
             if (fehler != null)
                 throw new Exception("PC-Seite", fehler);

@@ -44,6 +44,7 @@ namespace NorvoRio.Tests
             bediener.Start();
             using (mu)
                 Application.Run(mainForm);
+            PortsWieBeimStart();
 
             Assert.True(anmeldung_gesehen);
             Assert.Equal(gast, IniConfig.PrueferPruefer);
@@ -52,6 +53,19 @@ namespace NorvoRio.Tests
             foreach (string block in new[] { "10", "2F", "1D", "01" })
                 Assert.Contains("rx " + block + " len 0", mu.Protokoll);
             Assert.True(mainForm.IsDisposed);
+        }
+
+        /// <summary>
+        /// Closing MainForm disposes the program's static ports, as the program ends there; the
+        /// tests after it get them new, as a restarted program has them.
+        /// </summary>
+        internal static void PortsWieBeimStart()
+        {
+            MainForm.myMessPort = new SeriellerMessPort();
+            MainForm.myScanerPort = new SeriellerScanerPort();
+            MainForm.myDruckerPort = new SeriellerDruckerPort();
+            MainForm.myPcPort = new SeriellerPcPort();
+            MainForm.myRFIDPort = new SeriellerRFIDPort();
         }
 
         private static GradientFilledButton Knopf(Control eltern, string text)
