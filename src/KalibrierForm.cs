@@ -97,7 +97,7 @@ namespace NorvoRio
         public void InitMessPanal()
         {
             korrektur_berechnet = false;
-            label_kalibr_titel.Text = "Kalibrierung " + KalibrName();
+            label_kalibr_titel.Text = Program.Texte.GetString("kalibr_frm_titel_str") + KalibrName();
             label_status.Text = "";
 
             Label[] lb = { label_mw1, label_mw2, label_mw3 };
@@ -127,7 +127,7 @@ namespace NorvoRio
                 neu[i].Visible = korr;
             }
             if (kalibr_kenn == "Durchg")
-                label_status.Text = "Referenz Durchgang: " + mykalibrdat.ref_durchg.ToString("0.000");
+                label_status.Text = Program.Texte.GetString("kalibr_frm_ref_durchg_str") + mykalibrdat.ref_durchg.ToString("0.000");
             // Durchgang hat keinen Istwert
             gradientFilledButton_eingabe.Enabled = (AnzahlIstwerte() > 0);
 
@@ -342,7 +342,7 @@ namespace NorvoRio
             kalibr_gestartet = true;
             timer_messwerte.Enabled = true;
             if (!ok)
-                label_status.Text = "Messgerät antwortet nicht";
+                label_status.Text = Program.Texte.GetString("kalibr_frm_msg_keine_antwort_str");
             if (MainForm.pc_start)
                 MainForm.myPcPort.WriteString(ok ? "OK" : "Fehler");
         }
@@ -452,7 +452,7 @@ namespace NorvoRio
                 neu[i].Text = kf_neu[i].ToString("0.00000");
                 korrektur_berechnet = true;
             }
-            label_status.Text = korrektur_berechnet ? "Neue Korrekturfaktoren berechnet, Speichern überträgt sie" : "Kein Messwert";
+            label_status.Text = korrektur_berechnet ? Program.Texte.GetString("kalibr_frm_msg_neue_faktoren_str") : Program.Texte.GetString("kalibr_frm_msg_kein_messwert_str");
             return ok;
         }
 
@@ -477,7 +477,7 @@ namespace NorvoRio
             {
                 MainForm.egFrm.PutInputText(GetMesswert(i).ToString("0.000"), 15, '\0');
                 MainForm.egFrm.SetInputForm('N', 0, 0);
-                label_status.Text = "Istwert " + ZeilenName(i);
+                label_status.Text = Program.Texte.GetString("kalibr_frm_istwert_str") + ZeilenName(i);
                 if (MainForm.egFrm.ShowDialog() != DialogResult.OK)
                 {
                     label_status.Text = "";
@@ -533,10 +533,10 @@ namespace NorvoRio
                     kf_alt[i] = GetKorrFaktor(i);
                     alt[i].Text = kf_alt[i].ToString("0.00000");
                 }
-                label_status.Text = "Kalibrierdaten gespeichert";
+                label_status.Text = Program.Texte.GetString("kalibr_frm_msg_gespeichert_str");
             }
             else
-                label_status.Text = "Kalibrierdaten nicht gespeichert";
+                label_status.Text = Program.Texte.GetString("kalibr_frm_msg_nicht_gespeichert_str");
 
             if (MainForm.pc_start)
                 MainForm.myPcPort.WriteString(ok ? "OK" : "Fehler");
@@ -582,7 +582,7 @@ namespace NorvoRio
         {
             KalibrDatLesen();
             listBox_korr_faktoren.Items.Clear();
-            listBox_korr_faktoren.Items.Add("Kalibrier-Flag: 0x" + mykalibrdat.kalibr_flag.ToString("X4"));
+            listBox_korr_faktoren.Items.Add(Program.Texte.GetString("kalibr_frm_flag_str") + mykalibrdat.kalibr_flag.ToString("X4"));
             foreach (System.Reflection.FieldInfo fi in typeof(KalibrDat).GetFields())
             {
                 if (fi.FieldType == typeof(float))
@@ -596,7 +596,7 @@ namespace NorvoRio
 
         private void button_kalibr_reset_Click(object sender, EventArgs e)
         {
-            if (MainForm.myMessageBox.Show("Kalibrierdaten auf die Grundwerte zurücksetzen?", Program.Texte.GetString("msg_str_caption_1"),
+            if (MainForm.myMessageBox.Show(Program.Texte.GetString("kalibr_frm_msg_reset_frage_str"), Program.Texte.GetString("msg_str_caption_1"),
                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
             {
                 MainForm.WaitCursorOn();
@@ -604,7 +604,7 @@ namespace NorvoRio
                 MainForm.WaitCursorClr();
                 if (ok)
                     ok = KalibrDatLesen();
-                MainForm.myMessageBox.Show(ok ? "Kalibrierdaten zurückgesetzt" : "Messgerät antwortet nicht", Program.Texte.GetString("msg_str_caption_3"),
+                MainForm.myMessageBox.Show(ok ? Program.Texte.GetString("kalibr_frm_msg_reset_ok_str") : Program.Texte.GetString("kalibr_frm_msg_keine_antwort_str"), Program.Texte.GetString("msg_str_caption_3"),
                     MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
         }
