@@ -509,6 +509,7 @@ namespace NorvoRio
             // 
             // comboBox_benutzer
             // 
+            this.comboBox_benutzer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_benutzer.Font = new System.Drawing.Font("Arial", 20F, System.Drawing.FontStyle.Bold);
             this.comboBox_benutzer.Location = new System.Drawing.Point(131, 157);
             this.comboBox_benutzer.Name = "comboBox_benutzer";

@@ -79,6 +79,10 @@ namespace NorvoRio
           MainForm.InfoFrm = new InfoForm();
         }
 
+        // Under Mono the form shown again is not always activated; the activation of each use
+        // (input registered, database read) is done here.
+        AutoForm_Activated(this, EventArgs.Empty);
+
       }
       catch (Exception err)
       {
@@ -383,7 +387,11 @@ namespace NorvoRio
       {
         MainForm.setupFrm = new SetupForm();
       }
+      // Under Mono this form is neither deactivated while the dialog is open nor activated again
+      // after it, so scanner and RFID input would stay here instead of going to the setup form.
+      AutoForm_Deactivate(this, EventArgs.Empty);
       MainForm.setupFrm.ShowDialog();
+      AutoForm_Activated(this, EventArgs.Empty);
 
       comboBox_ident_nr.Focus();
     }

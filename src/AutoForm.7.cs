@@ -27,6 +27,9 @@ namespace NorvoRio
                 // back when the selection panel is hidden.
                 ident_nr_save = comboBox_ident_nr.Text;
                 comboBox_ident_nr.DropDownStyle = ComboBoxStyle.DropDown;
+                // Under Mono the key that switched the style would also be typed into the new edit
+                // field; on the device it is not.
+                e.Handled = true;
                 if (panel_auswahl.Visible)
                 {
                     comboBox_ident_nr.Text = key_eing_str;

@@ -291,6 +291,7 @@ namespace NorvoRio
             // 
             // comboBox_abteilung
             // 
+            this.comboBox_abteilung.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.comboBox_abteilung, "comboBox_abteilung");
             this.comboBox_abteilung.Name = "comboBox_abteilung";
             this.comboBox_abteilung.SelectedIndexChanged += new System.EventHandler(this.comboBox_abteilung_SelectedIndexChanged);
@@ -361,6 +362,7 @@ namespace NorvoRio
             // 
             // comboBox_kunde
             // 
+            this.comboBox_kunde.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.comboBox_kunde, "comboBox_kunde");
             this.comboBox_kunde.Name = "comboBox_kunde";
             this.comboBox_kunde.SelectedIndexChanged += new System.EventHandler(this.comboBox_Kunde_SelectedIndexChanged);
@@ -374,6 +376,7 @@ namespace NorvoRio
             // 
             // comboBox_datenbank
             // 
+            this.comboBox_datenbank.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.comboBox_datenbank, "comboBox_datenbank");
             this.comboBox_datenbank.Name = "comboBox_datenbank";
             this.comboBox_datenbank.SelectedIndexChanged += new System.EventHandler(this.comboBox_datenbank_SelectedIndexChanged);
@@ -387,6 +390,7 @@ namespace NorvoRio
             // 
             // comboBox_ident_nr
             // 
+            this.comboBox_ident_nr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.comboBox_ident_nr, "comboBox_ident_nr");
             this.comboBox_ident_nr.Name = "comboBox_ident_nr";
             this.comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
@@ -737,6 +741,7 @@ namespace NorvoRio
             // 
             // comboBox_ger_pr_ablauf
             // 
+            this.comboBox_ger_pr_ablauf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             resources.ApplyResources(this.comboBox_ger_pr_ablauf, "comboBox_ger_pr_ablauf");
             this.comboBox_ger_pr_ablauf.Name = "comboBox_ger_pr_ablauf";
             this.comboBox_ger_pr_ablauf.SelectedIndexChanged += new System.EventHandler(this.comboBox_ger_pr_ablauf_SelectedIndexChanged);
@@ -1001,6 +1006,7 @@ namespace NorvoRio
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Activated += new System.EventHandler(this.AutoForm_Activated);
             this.Deactivate += new System.EventHandler(this.AutoForm_Deactivate);
+            this.Closed += new System.EventHandler(this.AutoForm_Deactivate);
             this.Load += new System.EventHandler(this.AutoForm_Load);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.AutoForm_KeyPress);
             this.panel_main_tasten.ResumeLayout(false);

@@ -45,6 +45,10 @@ namespace NorvoRio
                 panel_auswahl.Visible = true;
 
                 SetButtonBackEingabeInfo();
+
+                // Under Mono the dialog shown again is not always activated; the reset of each use
+                // is done here.
+                PrueflingsAuswahl_Activated(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {

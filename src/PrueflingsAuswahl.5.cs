@@ -480,6 +480,9 @@ namespace NorvoRio
                 ident_nr_save = comboBox_ident_nr.Text;
 
                 comboBox_ident_nr.DropDownStyle = ComboBoxStyle.DropDown;
+                // Under Mono the key that switched the style would also be typed into the new edit
+                // field; on the device it is not.
+                e.Handled = true;
 
                 if (panel_auswahl.Visible == true)
                 {

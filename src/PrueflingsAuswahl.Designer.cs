@@ -237,6 +237,7 @@ namespace NorvoRio
             // 
             // comboBox_abteilung
             // 
+            this.comboBox_abteilung.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_abteilung.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_abteilung.Location = new System.Drawing.Point(5, 177);
             this.comboBox_abteilung.Name = "comboBox_abteilung";
@@ -274,6 +275,7 @@ namespace NorvoRio
             // 
             // comboBox_kunde
             // 
+            this.comboBox_kunde.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_kunde.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_kunde.Location = new System.Drawing.Point(5, 105);
             this.comboBox_kunde.Name = "comboBox_kunde";
@@ -292,6 +294,7 @@ namespace NorvoRio
             // 
             // comboBox_datenbank
             // 
+            this.comboBox_datenbank.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_datenbank.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_datenbank.Location = new System.Drawing.Point(5, 34);
             this.comboBox_datenbank.Name = "comboBox_datenbank";
@@ -322,6 +325,7 @@ namespace NorvoRio
             // 
             // comboBox_ident_nr
             // 
+            this.comboBox_ident_nr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_ident_nr.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_ident_nr.Location = new System.Drawing.Point(5, 253);
             this.comboBox_ident_nr.Name = "comboBox_ident_nr";
@@ -697,6 +701,7 @@ namespace NorvoRio
             // 
             // comboBox_ger_pr_ablauf
             // 
+            this.comboBox_ger_pr_ablauf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_ger_pr_ablauf.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_ger_pr_ablauf.Location = new System.Drawing.Point(120, 291);
             this.comboBox_ger_pr_ablauf.Name = "comboBox_ger_pr_ablauf";
@@ -1071,6 +1076,7 @@ namespace NorvoRio
             this.Text = "PrueflingsAuswahl";
             this.Activated += new System.EventHandler(this.PrueflingsAuswahl_Activated);
             this.Deactivate += new System.EventHandler(this.PrueflingsAuswahl_Deactivate);
+            this.Closed += new System.EventHandler(this.PrueflingsAuswahl_Deactivate);
             this.Load += new System.EventHandler(this.PrueflingsAuswahl_Load);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.PrueflingsAuswahl_KeyPress);
             this.panel_main_tasten.ResumeLayout(false);

@@ -646,6 +646,9 @@ namespace NorvoRio
             {
                 ident_nr_save = comboBox_ident_nr.Text;
                 this.comboBox_ident_nr.DropDownStyle = ComboBoxStyle.DropDown;
+                // Under Mono the key that switched the style would also be typed into the new edit
+                // field; on the device it is not.
+                e.Handled = true;
                 if (this.panel_db_setup.Visible == true)
                 {
                     comboBox_ident_nr.Text = key_eing_str;

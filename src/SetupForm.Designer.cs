@@ -2455,6 +2455,7 @@ namespace NorvoRio
             // 
             // comboBox_device_name
             // 
+            this.comboBox_device_name.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_device_name.Font = new System.Drawing.Font("Arial", 16F, System.Drawing.FontStyle.Bold);
             this.comboBox_device_name.Location = new System.Drawing.Point(5, 40);
             this.comboBox_device_name.Name = "comboBox_device_name";
@@ -2777,6 +2778,7 @@ namespace NorvoRio
             // 
             // comboBox_pruefer_benutzer
             // 
+            this.comboBox_pruefer_benutzer.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_pruefer_benutzer.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_pruefer_benutzer.Location = new System.Drawing.Point(95, 45);
             this.comboBox_pruefer_benutzer.Name = "comboBox_pruefer_benutzer";
@@ -3401,6 +3403,7 @@ namespace NorvoRio
             // 
             // comboBox_pr_ablauf
             // 
+            this.comboBox_pr_ablauf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_pr_ablauf.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_pr_ablauf.Location = new System.Drawing.Point(20, 40);
             this.comboBox_pr_ablauf.Name = "comboBox_pr_ablauf";
@@ -3553,6 +3556,7 @@ namespace NorvoRio
             // 
             // comboBox_datenbank
             // 
+            this.comboBox_datenbank.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_datenbank.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_datenbank.Location = new System.Drawing.Point(10, 39);
             this.comboBox_datenbank.Name = "comboBox_datenbank";
@@ -3570,6 +3574,7 @@ namespace NorvoRio
             // 
             // comboBox_kunde
             // 
+            this.comboBox_kunde.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_kunde.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_kunde.Location = new System.Drawing.Point(10, 119);
             this.comboBox_kunde.Name = "comboBox_kunde";
@@ -3587,6 +3592,7 @@ namespace NorvoRio
             // 
             // comboBox_abteilung
             // 
+            this.comboBox_abteilung.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_abteilung.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_abteilung.Location = new System.Drawing.Point(10, 199);
             this.comboBox_abteilung.Name = "comboBox_abteilung";
@@ -3604,6 +3610,7 @@ namespace NorvoRio
             // 
             // comboBox_ident_nr
             // 
+            this.comboBox_ident_nr.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_ident_nr.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_ident_nr.Location = new System.Drawing.Point(10, 279);
             this.comboBox_ident_nr.Name = "comboBox_ident_nr";
@@ -3678,6 +3685,7 @@ namespace NorvoRio
             // 
             // comboBox_pruef_datum
             // 
+            this.comboBox_pruef_datum.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_pruef_datum.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
             this.comboBox_pruef_datum.Location = new System.Drawing.Point(370, 39);
             this.comboBox_pruef_datum.Name = "comboBox_pruef_datum";
@@ -4178,7 +4186,7 @@ namespace NorvoRio
             // 
             // comboBox_ger_pr_ablauf
             // 
-            this.comboBox_ger_pr_ablauf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDown;
+            this.comboBox_ger_pr_ablauf.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBox_ger_pr_ablauf.Font = new System.Drawing.Font("Arial", 18F, System.Drawing.FontStyle.Bold);
             this.comboBox_ger_pr_ablauf.Location = new System.Drawing.Point(230, 180);
             this.comboBox_ger_pr_ablauf.Name = "comboBox_ger_pr_ablauf";
@@ -4507,6 +4515,7 @@ namespace NorvoRio
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Activated += new System.EventHandler(this.SetupForm_Activated);
             this.Deactivate += new System.EventHandler(this.SetupForm_Deactivate);
+            this.Closed += new System.EventHandler(this.SetupForm_Deactivate);
             this.Load += new System.EventHandler(this.SetupForm_Load);
             this.LostFocus += new System.EventHandler(this.SetupForm_LostFocus);
             this.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.SetupForm_KeyPress);

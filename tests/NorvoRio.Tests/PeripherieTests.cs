@@ -14,8 +14,21 @@ namespace NorvoRio.Tests
     /// program's port pointed at it through NORVORIO_COMn (read when the port is opened).
     /// </summary>
     [Collection("Programmzustand")]
-    public class PeripherieTests
+    public class PeripherieTests : IDisposable
     {
+        // No card: the selection form opened here reads no customer database.
+        private readonly string karte = Konstanten.LW_StorageCard;
+
+        public PeripherieTests()
+        {
+            Konstanten.LW_StorageCard = Path.Combine(Path.GetTempPath(), "norvorio-keine-karte");
+        }
+
+        public void Dispose()
+        {
+            Konstanten.LW_StorageCard = karte;
+        }
+
         private sealed class Geraet : IDisposable
         {
             public readonly string Ordner = Path.Combine(Path.GetTempPath(), "norvorio-peri-" + Guid.NewGuid().ToString("N"));
@@ -158,6 +171,53 @@ namespace NorvoRio.Tests
                     MainForm.myScanerPort.CloseScanerPort();
                     auswahl.Hide();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Job 11: scanner and RFID input reach PrueflingsAuswahl while it is open and no longer once
+        /// it has closed; opened again it starts on the selection panel.
+        /// </summary>
+        [Fact]
+        public void Auswahl_bekommt_Eingaben_nur_solange_sie_offen_ist()
+        {
+            using (PrueflingsAuswahl auswahl = new PrueflingsAuswahl())
+            {
+                Panel liste = (Panel)Feld(auswahl, "panel_auswahl"), neu = (Panel)Feld(auswahl, "panel_new_ger");
+                TextBox ident = (TextBox)Feld(auswahl, "textBox_ger_ident_nr");
+                bool erreicht = false, frisch = false;
+                BeimOeffnen(auswahl, () =>
+                {
+                    liste.Visible = false;
+                    neu.Visible = true;
+                    erreicht = MainForm.myRfid.Ausgabe_Ident_Nr("G0002");
+                    // Speichern on the panel of a device picked for the automatic test closes it.
+                    ident.Enabled = false;
+                    ((TextBox)Feld(auswahl, "textBox_ger_bezeichnung")).Enabled = false;
+                    auswahl.GetType().GetMethod("button_save_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(auswahl, new object[] { auswahl, EventArgs.Empty });
+                });
+                Assert.True(erreicht);
+                Assert.Equal("G0002", ident.Text);
+                Assert.Null(MainForm.myRfid.myPrueflingsAuswahlForm);
+                Assert.Null(MainForm.myScanerPort.myPrueflingsAuswahlForm);
+
+                BeimOeffnen(auswahl, () =>
+                {
+                    frisch = liste.Visible && !neu.Visible;
+                    auswahl.DialogResult = DialogResult.Abort;
+                });
+                Assert.True(frisch);
+            }
+        }
+
+        // Shows the form as the program does (ShowDialog) and runs the action once it is open.
+        private static void BeimOeffnen(Form form, Action aktion)
+        {
+            using (System.Windows.Forms.Timer zeit = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                zeit.Tick += (s, e) => { zeit.Stop(); aktion(); };
+                zeit.Start();
+                form.ShowDialog();
             }
         }
 

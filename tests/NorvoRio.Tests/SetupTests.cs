@@ -178,6 +178,24 @@ namespace NorvoRio.Tests
             Assert.Equal(2, IniConfig.DatenbankBackUpCount);
         }
 
+        // Job 8: Setup's database list is filled again each time the panel opens, also while a
+        // database without customers is open (a list box keeps no text that its items lost).
+        [Fact]
+        public void Datenbankliste_bei_jedem_Oeffnen_voll()
+        {
+            NeueDatenbank("erste");
+            NeueDatenbank("werk");
+            using (SetupForm setup = new SetupForm())
+            {
+                ComboBox liste = (ComboBox)Feld(setup, "comboBox_datenbank");
+                for (int i = 0; i < 2; i++)
+                {
+                    Aufruf(setup, "ReadDatenbank");
+                    Assert.Contains("erste", liste.Items.Cast<string>());
+                }
+            }
+        }
+
         // Job 17: a user sequence is saved into the customer database (where the lists and the
         // automatic test read it), found again, and deleted on its own; the fixed ones are protected.
         [Fact]
