@@ -207,6 +207,7 @@ namespace NorvoRio
 							case "PRCD-3P":
 							case "PRCD-K":
 							case "PRCD-S":
+							case "PRCD-S+":
 							{
 								SendRCDMwDat();
 								break;
