@@ -1545,6 +1545,8 @@ namespace NorvoRio
                     }
                     this.DialogResult = save_result;
                 }
+                else
+                    MainForm.myDaten.SetGeraeteDat(aktuelle_geraetedat);
             }
             radioButton_sys_stand_sichtk.Checked = true;
         }

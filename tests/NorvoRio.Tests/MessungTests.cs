@@ -302,6 +302,41 @@ namespace NorvoRio.Tests
         }
 
         /// <summary>
+        /// Job 5: a device tested again, first with the extended visual inspection, now with the
+        /// standard one (no checklist in this run): "Speichern" stores the second result.
+        /// </summary>
+        [Fact]
+        public void Zweites_Ergebnis_mit_Standard_Sichtpruefung_wird_gespeichert()
+        {
+            DatenBank db = OhneSplash();
+            long kunden_index = DatenbankMitKunde(db);
+            GeraeteDat geraet = NeuesGeraet("1001");
+            geraet.sicht_pr_status = 1; geraet.sicht_pr_pruef = new uint[] { 1, 2 }; geraet.sicht_pr_ok = new uint[] { 1, 2 };
+            Assert.True(db.DBSetZalsazoGeraete("werk", ref geraet, kunden_index));
+            MainForm.myDaten.SetGeraeteDat(geraet);                  // as after the first save
+            MwDat mw = MainForm.myDaten.GetMwDat();
+            mw.RSLMwDat.mw_rsl_peak = 0.21f;
+            MainForm.myDaten.SetMwDat(mw);
+            MainForm.sichtprFrm.SetSichtPrüfungsArray(null);         // StartSichtkontrolle of the new run
+            bool alt_sel = MessWertAnzeige.mysel_identnr;
+            using (InfoForm info = new InfoForm())
+            using (MessWertAnzeige anzeige = new MessWertAnzeige())
+            {
+                // InfoForm_Load takes its copy of the device data; the inspector taps "Standard".
+                typeof(InfoForm).GetField("aktuelle_geraetedat", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, MainForm.myDaten.GetGeraeteDat());
+                ((RadioButton)Feld(info, "radioButton_sys_stand_sichtk")).Checked = true;
+                typeof(InfoForm).GetMethod("SichtPr_RadioButtonChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { info, EventArgs.Empty });
+                MessWertAnzeige.mysel_identnr = false;                  // device 1001 is the working data
+                anzeige.Show();
+                typeof(MessWertAnzeige).GetMethod("button_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(anzeige, new object[] { anzeige, EventArgs.Empty });
+                MessWertAnzeige.mysel_identnr = alt_sel;
+            }
+            ZalsazoDat gelesen = MainForm.myDaten.GetZalsazoDat();
+            Assert.True(db.DBGetZalsazoErgebnisse("werk", ref gelesen, "1001", kunden_index, DateTime.MinValue));
+            Assert.Equal(0.21f, gelesen.MwDat.RSLMwDat.mw_rsl_peak);
+        }
+
+        /// <summary>
         /// Job 6: a new device is created for the customer, appears in the ident-number list and is
         /// found again by its ident number with its data and next test date.
         /// </summary>
