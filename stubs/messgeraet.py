@@ -209,6 +209,7 @@ class Messgeraet:
         self.t_start = 0.0
         self.t_bisher = 0.0
         self.peak = {}
+        self.riso_gw = {}                              # RISO path -> (test voltage, limit) it was measured with
         self.rcd_phasen = []
         self.rcd_phase = 0
         self.rcd_lesungen = 0
@@ -330,7 +331,9 @@ class Messgeraet:
             return
         if not self.pause:                  # a fresh start, not the continuation of a pause
             self.t_bisher = 0.0
-            self.peak = {}
+            # Each RISO path keeps its value and limit until that path is measured again.
+            neu = next((n for bit, n in RISO_BITS if self.st['riso'] & bit), None) if self.kenner() == 'RIso' else None
+            self.peak = {n: p for n, p in self.peak.items() if n in self.riso_gw and n != neu}
         if self.kenner() == 'RCD' and (not self.pause or self.rcd_phase >= len(self.rcd_phasen)):
             self.st['rcd'] &= ~RCD_PHASEN_BITS
             self.rcd_vorbereiten()
@@ -435,10 +438,12 @@ class Messgeraet:
                     aktiv = name
                     r = g[name]
                     self.min_peak(name, r)
+                    self.riso_gw[name] = (u, gw1)
                     break
             p = {n: self.peak.get(n, 100.0) for _, n in RISO_BITS}
-            sek_pe = p['riso4'] if aktiv == 'riso4' else p['riso2']   # RISO-2 and RISO-4: secondary-PE path
-            return f(u, u / r / 1000.0 if r > 0 else 99.0, r, p['riso1'], sek_pe, p['riso3'], u, gw1, u, gw1, u, gw1,
+            w = {n: self.riso_gw.get(n, (u, gw1)) for _, n in RISO_BITS}
+            sek = 'riso4' if aktiv == 'riso4' else 'riso2'   # RISO-2 and RISO-4: secondary-PE path
+            return f(u, u / r / 1000.0 if r > 0 else 99.0, r, p['riso1'], p[sek], p['riso3'], *w['riso1'], *w[sek], *w['riso3'],
                      self.gw['riso'][10], self.gw['riso'][11], self.gw['riso'][12], 0, 0, 0, 0)
         if kenn in (IABL_DAT, PABL_DAT, IB_DAT, IB_AUSG_DAT):
             name = {IABL_DAT: 'ipe' if k == 'IPE' else 'iabl', PABL_DAT: 'pabl', IB_DAT: 'iber',
