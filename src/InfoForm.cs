@@ -429,6 +429,9 @@ namespace NorvoRio
                             }
                             else
                             {
+                                // The panel opens on the standard inspection, so that is this
+                                // run's status (written back below) until another is chosen.
+                                aktuelle_geraetedat.sicht_pr_status = 0;
                                 SichtPr_PanelOn();
                             }
                             break;
@@ -1545,8 +1548,6 @@ namespace NorvoRio
                     }
                     this.DialogResult = save_result;
                 }
-                else
-                    MainForm.myDaten.SetGeraeteDat(aktuelle_geraetedat);
             }
             radioButton_sys_stand_sichtk.Checked = true;
         }

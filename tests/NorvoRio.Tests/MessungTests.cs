@@ -317,15 +317,16 @@ namespace NorvoRio.Tests
             MwDat mw = MainForm.myDaten.GetMwDat();
             mw.RSLMwDat.mw_rsl_peak = 0.21f;
             MainForm.myDaten.SetMwDat(mw);
-            MainForm.sichtprFrm.SetSichtPrüfungsArray(null);         // StartSichtkontrolle of the new run
+            // StartSichtkontrolle of the new run: InfoForm opens on "Standard", which is kept.
+            MainForm.sichtprFrm.SetSichtPrüfungsArray(null);
+            MainForm.myDaten.SetTestKenner(MainForm.myDaten.StringToByteArray("Sichtk"));
             bool alt_sel = MessWertAnzeige.mysel_identnr;
-            using (InfoForm info = new InfoForm())
+            MainForm.InfoFrm = new InfoForm();
+            MainForm.InfoFrm.Show();
+            MainForm.InfoFrm.Close();
+            MainForm.InfoFrm = null;
             using (MessWertAnzeige anzeige = new MessWertAnzeige())
             {
-                // InfoForm_Load takes its copy of the device data; the inspector taps "Standard".
-                typeof(InfoForm).GetField("aktuelle_geraetedat", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, MainForm.myDaten.GetGeraeteDat());
-                ((RadioButton)Feld(info, "radioButton_sys_stand_sichtk")).Checked = true;
-                typeof(InfoForm).GetMethod("SichtPr_RadioButtonChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(info, new object[] { info, EventArgs.Empty });
                 MessWertAnzeige.mysel_identnr = false;                  // device 1001 is the working data
                 anzeige.Show();
                 typeof(MessWertAnzeige).GetMethod("button_save_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(anzeige, new object[] { anzeige, EventArgs.Empty });
