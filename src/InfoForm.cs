@@ -429,6 +429,9 @@ namespace NorvoRio
                             }
                             else
                             {
+                                // The panel opens on the standard inspection, so that is this
+                                // run's status (written back below) until another is chosen.
+                                aktuelle_geraetedat.sicht_pr_status = 0;
                                 SichtPr_PanelOn();
                             }
                             break;
