@@ -26,6 +26,7 @@ namespace NorvoRio
         public bool form_in_aktion = false;
 
         private float[] kf_alt = new float[MAX_ZEILEN];
+        private KalibrDat kalibrdat_alt;   // Faktoren, mit denen der Bereich begann (vom Gerät)
         private float[] kf_neu = new float[MAX_ZEILEN];
         private bool korrektur_berechnet = false;
 
@@ -97,6 +98,7 @@ namespace NorvoRio
         public void InitMessPanal()
         {
             korrektur_berechnet = false;
+            kalibrdat_alt = mykalibrdat;
             label_kalibr_titel.Text = Program.Texte.GetString("kalibr_frm_titel_str") + KalibrName();
             label_status.Text = "";
 
@@ -277,7 +279,7 @@ namespace NorvoRio
         }
 
         /// <summary>
-        /// Multipliziert den Faktor der Zeile mit verh (Istwert / Messwert). Für IPE gilt das
+        /// Neuer Faktor der Zeile = alter Faktor (kalibrdat_alt) * verh (Istwert / Messwert). Für IPE gilt das
         /// Verhältnis für alle Verstärkungsstufen des Differenzstroms (L und N).
         /// </summary>
         private void KorrFaktorAnwenden(int zeile, float verh)
@@ -285,27 +287,27 @@ namespace NorvoRio
             switch (kalibr_kenn)
             {
                 case "RSL":
-                    if (zeile == 0) mykalibrdat.kor_faktor_u_rsl_200ma *= verh;
-                    else mykalibrdat.kor_faktor_i_rsl_200ma *= verh;
+                    if (zeile == 0) mykalibrdat.kor_faktor_u_rsl_200ma = kalibrdat_alt.kor_faktor_u_rsl_200ma * verh;
+                    else mykalibrdat.kor_faktor_i_rsl_200ma = kalibrdat_alt.kor_faktor_i_rsl_200ma * verh;
                     break;
                 case "RIso":
-                    if (zeile == 0) mykalibrdat.kor_faktor_u_iso *= verh;
-                    else mykalibrdat.kor_faktor_i_iso *= verh;
+                    if (zeile == 0) mykalibrdat.kor_faktor_u_iso = kalibrdat_alt.kor_faktor_u_iso * verh;
+                    else mykalibrdat.kor_faktor_i_iso = kalibrdat_alt.kor_faktor_i_iso * verh;
                     break;
                 case "IPE":
-                    mykalibrdat.kor_faktor_i_diff_verst_l_1 *= verh;
-                    mykalibrdat.kor_faktor_i_diff_verst_l_10 *= verh;
-                    mykalibrdat.kor_faktor_i_diff_verst_l_100 *= verh;
-                    mykalibrdat.kor_faktor_i_diff_verst_n_1 *= verh;
-                    mykalibrdat.kor_faktor_i_diff_verst_n_10 *= verh;
-                    mykalibrdat.kor_faktor_i_diff_verst_n_100 *= verh;
+                    mykalibrdat.kor_faktor_i_diff_verst_l_1 = kalibrdat_alt.kor_faktor_i_diff_verst_l_1 * verh;
+                    mykalibrdat.kor_faktor_i_diff_verst_l_10 = kalibrdat_alt.kor_faktor_i_diff_verst_l_10 * verh;
+                    mykalibrdat.kor_faktor_i_diff_verst_l_100 = kalibrdat_alt.kor_faktor_i_diff_verst_l_100 * verh;
+                    mykalibrdat.kor_faktor_i_diff_verst_n_1 = kalibrdat_alt.kor_faktor_i_diff_verst_n_1 * verh;
+                    mykalibrdat.kor_faktor_i_diff_verst_n_10 = kalibrdat_alt.kor_faktor_i_diff_verst_n_10 * verh;
+                    mykalibrdat.kor_faktor_i_diff_verst_n_100 = kalibrdat_alt.kor_faktor_i_diff_verst_n_100 * verh;
                     break;
                 case "Funkt":
-                    if (zeile == 0) mykalibrdat.kor_faktor_u_verbr *= verh;
-                    else mykalibrdat.kor_faktor_i_verbr *= verh;
+                    if (zeile == 0) mykalibrdat.kor_faktor_u_verbr = kalibrdat_alt.kor_faktor_u_verbr * verh;
+                    else mykalibrdat.kor_faktor_i_verbr = kalibrdat_alt.kor_faktor_i_verbr * verh;
                     break;
                 case "PELV":
-                    mykalibrdat.kor_faktor_u_pelv *= verh;
+                    mykalibrdat.kor_faktor_u_pelv = kalibrdat_alt.kor_faktor_u_pelv * verh;
                     break;
             }
         }
@@ -527,6 +529,7 @@ namespace NorvoRio
             if (ok)
             {
                 korrektur_berechnet = false;
+                kalibrdat_alt = mykalibrdat;
                 TextBox[] alt = { textBox_kf_alt1, textBox_kf_alt2, textBox_kf_alt3 };
                 for (int i = 0; i < AnzahlIstwerte(); i++)
                 {

@@ -32,9 +32,10 @@ namespace NorvoRio.Tests
         }
 
         // Factory calibration of RPE: the actual voltage twice the measured one doubles the
-        // voltage factor, and saving writes the calibration block that the unit then reads back.
+        // voltage factor, entered twice as well (the factor is computed from the unit's, not
+        // compounded), and saving writes the calibration block that the unit then reads back.
         [Fact]
-        public void Kalibrierung_RPE_Istwert_ergibt_Faktor_der_im_Messgeraet_bleibt()
+        public void Kalibrierung_RPE_Istwert_zweimal_ergibt_Faktor_der_im_Messgeraet_bleibt()
         {
             using (Messgeraet mu = new Messgeraet())
             {
@@ -50,6 +51,7 @@ namespace NorvoRio.Tests
                         float u_mess = MainForm.myDaten.GetRSLMwDat().mw_usl;
                         float faktor = kalibrierung.mykalibrdat.kor_faktor_u_rsl_200ma;
 
+                        kalibrierung.SetIstwDat((2 * u_mess).ToString(CultureInfo.InvariantCulture));
                         kalibrierung.SetIstwDat((2 * u_mess).ToString(CultureInfo.InvariantCulture));
                         kalibrierung.button_save_Click(null, EventArgs.Empty);
                         kalibrierung.button_stop_Click(null, EventArgs.Empty);
