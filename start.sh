@@ -33,9 +33,14 @@ done
 mkdir -p /SDCard
 [ -f /SDCard/Datenbank.db3 ] || cp "$bin/Datenbank.db3" /SDCard/Datenbank.db3
 cp -n stubs/firmware/*.hex /SDCard/ 2>/dev/null || true
+# The device's autostart program \efusA9x\Autostart.exe, which the GUI update starts last
+mkdir -p /efusA9x
+cp stubs/Autostart.exe /efusA9x/
 
 # Settings of the stand-ins (see README)
 cd "$lauf"
+# The program under the device's name (Konstanten.PathProgrammName), which the GUI update moves
+cp NorvoRio.exe Programm.exe
 [ -f netz.txt ] || echo 1 > netz.txt
 [ -f akku.txt ] || printf 'spannung_mV=4100\nstrom_mA=-300\nladung_mAh=1800\n' > akku.txt
 [ -f geraet.txt ] || cp "$wurzel/stubs/geraet_gut.txt" geraet.txt
@@ -44,6 +49,7 @@ touch geraete_meldungen.txt
 export MONO_IOMAP=all
 export NORVORIO_NETZ_FILE=$lauf/netz.txt
 export NORVORIO_AKKU_FILE=$lauf/akku.txt
+export NORVORIO_LCID_FILE=$lauf/lcid.txt
 export NORVORIO_DEVNOTIFY_FILE=$lauf/geraete_meldungen.txt
 export NORVORIO_DEVICES=${NORVORIO_DEVICES-COM8:,SDCard}
 export NORVORIO_BT_FILE=${NORVORIO_BT_FILE-$wurzel/stubs/bluetooth.txt}

@@ -163,8 +163,8 @@ namespace NorvoRio.Tests
                     // What http_proxy=http://127.0.0.1:PORT does for the started program.
                     WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + server.Port);
                     // After unpacking the code moves Programm.exe and starts the device's
-                    // Autostart.exe; neither exists here, so the form stays open and the test
-                    // closes it once the files are there.
+                    // Autostart.exe; Programm.exe is not in the test's folder (start.sh lays it
+                    // out), so the form stays open and the test closes it once the files are there.
                     Zeigen(() => new GuiProgForm(), text => DialogResult.Yes,
                            () => meldungen.Count > 0 && !File.Exists(Path.Combine(ordner, Konstanten.Path_Update_GUI))
                                  && Array.TrueForAll(erwartet, d => File.Exists(Path.Combine(ordner, Path.GetFileName(d)))),
