@@ -520,6 +520,7 @@ namespace NorvoRio
             this.comboBox_ger_abteilung.Name = "comboBox_ger_abteilung";
             this.comboBox_ger_abteilung.SelectedIndexChanged += new System.EventHandler(this.comboBox_ger_abteilung_SelectedIndexChanged);
             this.comboBox_ger_abteilung.GotFocus += new System.EventHandler(this.textBox_GotFocus);
+            this.comboBox_ger_abteilung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBoxDropDownKeyPress);
             // 
             // comboBox_ger_hersteller
             // 
@@ -528,6 +529,7 @@ namespace NorvoRio
             this.comboBox_ger_hersteller.Name = "comboBox_ger_hersteller";
             this.comboBox_ger_hersteller.SelectedIndexChanged += new System.EventHandler(this.comboBox_ger_hersteller_SelectedIndexChanged);
             this.comboBox_ger_hersteller.GotFocus += new System.EventHandler(this.textBox_GotFocus);
+            this.comboBox_ger_hersteller.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBoxDropDownKeyPress);
             // 
             // comboBox_ger_bezeichnung
             // 
@@ -536,6 +538,7 @@ namespace NorvoRio
             this.comboBox_ger_bezeichnung.Name = "comboBox_ger_bezeichnung";
             this.comboBox_ger_bezeichnung.SelectedIndexChanged += new System.EventHandler(this.comboBox_ger_bezeichnung_SelectedIndexChanged);
             this.comboBox_ger_bezeichnung.GotFocus += new System.EventHandler(this.textBox_GotFocus);
+            this.comboBox_ger_bezeichnung.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.comboBoxDropDownKeyPress);
             // 
             // label_ger_u_ausg
             // 

@@ -74,6 +74,7 @@ namespace NorvoRio
         private bool showTextIn3D = true;
         private int startOffset = 0;
         private bool bGedrueckt = false;
+        private bool bLeertaste = false;
         private bool bDefault = false;
         private DialogResult dialogResult = DialogResult.None;
 
@@ -196,10 +197,21 @@ namespace NorvoRio
             base.OnMouseUp(e);
         }
 
+        // Return clicks on the press and Space on its release, as a button does. A release whose
+        // press went elsewhere (the Return that opened this button's dialog) does not click.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Enter)
+                PerformClick();
+            bLeertaste = (e.KeyCode == Keys.Space);
+            base.OnKeyDown(e);
+        }
+
         protected override void OnKeyUp(KeyEventArgs e)
         {
-            if ((e.KeyCode == Keys.Space) || (e.KeyCode == Keys.Enter))
+            if ((e.KeyCode == Keys.Space) && bLeertaste)
                 PerformClick();
+            bLeertaste = false;
             base.OnKeyUp(e);
         }
 

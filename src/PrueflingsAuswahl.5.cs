@@ -460,6 +460,18 @@ namespace NorvoRio
                 key_eing_str = key_eing_str.Trim();
         }
 
+        // Under Mono a key typed into an editable combo box is previewed twice: for the box and
+        // again for its edit field. The key buffer takes it once, as on the device. A list box
+        // selects an item by the typed character before its KeyPress handlers run, so the ident
+        // box's selection handler comes off here, as comboBox_ident_nr_KeyPress does on the device.
+        protected override bool ProcessKeyPreview(ref System.Windows.Forms.Message m)
+        {
+            Control ziel = Control.FromHandle(m.HWnd);
+            if ((m.Msg == 0x102) && (ziel == comboBox_ident_nr) && (comboBox_ident_nr.DropDownStyle == ComboBoxStyle.DropDownList))
+                comboBox_ident_nr.SelectedIndexChanged -= new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
+            return (ziel == null || !(ziel.Parent is ComboBox)) && base.ProcessKeyPreview(ref m);
+        }
+
         private void comboBox_ident_nr_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Leading and trailing characters from this set are stripped from the scanner buffer

@@ -1,12 +1,15 @@
 using System;
 using System.Globalization;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
 namespace NorvoRio.Tests
 {
     /// <summary>
-    /// The on-screen keyboard and the factory calibration form, driven through their own keys.
+    /// The on-screen keyboard and the factory calibration form, driven through their own keys,
+    /// and typed input as the message loop hands the device keyboard's keys to the controls.
     /// </summary>
     [Collection("Programmzustand")]
     public class FormTests
@@ -65,6 +68,84 @@ namespace NorvoRio.Tests
                     MainForm.myMessPort.SerMessPortDispose();
                 }
             }
+        }
+
+        // A wrong password confirmed with Return asks "Falsches Passwort!". The release of that
+        // Return reaches the message's focused button and must not answer it; the next press does.
+        [Fact]
+        public void Meldung_nach_Return_wartet_auf_den_naechsten_Druck()
+        {
+            string alt = IniConfig.DatenbankBenutzerPasswort;
+            bool nach_loslassen_offen = false, per_druck_beantwortet = true;
+            int schritt = 0;
+            using (AnmeldeForm anmeldung = new AnmeldeForm(""))
+            using (Timer bediener = new Timer { Interval = 300 })
+            {
+                IniConfig.DatenbankBenutzerPasswort = "geheim";
+                TextBox passwort = (TextBox)anmeldung.Controls.Find("textBox_passwort", true)[0];
+                passwort.Text = "falsch";
+                bediener.Tick += (s, e) =>
+                {
+                    MyMessageBox box = MainForm.myMessageBox;
+                    Control ok = box.Controls.Find("gradientFilledButton1", true)[0];
+                    if (++schritt == 1)
+                        Nachricht(ok, 0x101, (int)Keys.Enter);
+                    else if (schritt == 2)
+                    {
+                        nach_loslassen_offen = box.Visible;
+                        Nachricht(ok, 0x100, (int)Keys.Enter);
+                    }
+                    else
+                    {
+                        // still open after the press: closed by the test
+                        per_druck_beantwortet = false;
+                        box.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                bediener.Start();
+                try
+                {
+                    typeof(AnmeldeForm).GetMethod("textBoxKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(anmeldung, new object[] { passwort, new KeyPressEventArgs('\r') });
+                }
+                finally
+                {
+                    IniConfig.DatenbankBenutzerPasswort = alt;
+                }
+            }
+            Assert.True(nach_loslassen_offen);
+            Assert.True(per_druck_beantwortet);
+        }
+
+        // The new-device forms of Setup, the automatic test and the device selection: a name
+        // typed into an editable list and confirmed with Return becomes the entry, each key once
+        // (under Mono the form sees a key for the box and again for its edit field).
+        [Fact]
+        public void Getippte_Bezeichnung_wird_einmal_uebernommen()
+        {
+            foreach (Form form in new Form[] { new SetupForm(), new AutoForm(), new PrueflingsAuswahl() })
+            {
+                using (form)
+                {
+                    form.Show();
+                    ComboBox bezeichnung = (ComboBox)form.Controls.Find("comboBox_ger_bezeichnung", true)[0];
+                    form.GetType().GetMethod("textBox_GotFocus", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(form, new object[] { bezeichnung, EventArgs.Empty });
+                    foreach (char c in "Bohrmaschine\r")
+                        Nachricht(bezeichnung, 0x102, c);
+
+                    Assert.Equal("Bohrmaschine", bezeichnung.Text);
+                    Assert.Contains("Bohrmaschine", bezeichnung.Items.Cast<object>());
+                    form.Hide();
+                }
+            }
+        }
+
+        // A key message (WM_KEYDOWN, WM_KEYUP, WM_CHAR) as the message loop hands it to the control.
+        private static void Nachricht(Control ziel, int msg, int wparam)
+        {
+            Message m = Message.Create(ziel.Handle, msg, (IntPtr)wparam, IntPtr.Zero);
+            typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ziel, new object[] { m });
         }
 
         private static Button Taste(Control eltern, string text)
