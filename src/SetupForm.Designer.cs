@@ -3409,7 +3409,6 @@ namespace NorvoRio
             this.comboBox_pr_ablauf.Name = "comboBox_pr_ablauf";
             this.comboBox_pr_ablauf.Size = new System.Drawing.Size(600, 35);
             this.comboBox_pr_ablauf.TabIndex = 0;
-            this.comboBox_pr_ablauf.SelectedIndexChanged += new System.EventHandler(this.comboBox_pr_ablauf_SelectedIndexChanged);
             // 
             // button_new_pr_ablauf
             // 
@@ -4194,6 +4193,7 @@ namespace NorvoRio
             this.comboBox_ger_pr_ablauf.TabIndex = 8;
             this.comboBox_ger_pr_ablauf.GotFocus += new System.EventHandler(this.comboBox_ger_pr_ablauf_GotFocus);
             this.comboBox_ger_pr_ablauf.LostFocus += new System.EventHandler(this.comboBox_ger_pr_ablauf_LostFocus);
+            this.comboBox_ger_pr_ablauf.SelectedIndexChanged += new System.EventHandler(this.comboBox_pr_ablauf_SelectedIndexChanged);
             // 
             // label_ger_pruefintervall
             // 

@@ -231,6 +231,40 @@ namespace NorvoRio.Tests
             Assert.True(Convert.ToBoolean(tabelle.Rows[1]["Ungueltig"]));
         }
 
+        // Job 17 (issue 24): the editor's save, twice with Ja, keeps the user's steps in the editor
+        // and in the database while the device panel shows a device of a fixed sequence.
+        [Fact]
+        public void Pruefablauf_speichern_behaelt_eigene_Schritte()
+        {
+            DatenBank db = OhneSplash();
+            NeueDatenbank("werk");
+            IniConfig.SystemEinstellung |= 16ul;
+            ulong eigen = ConstPruefablauf.VDE_701_702 | ConstPruefablauf.SK_1 | ConstPruefablauf.RPE_10;
+            Assert.True(db.DBSetPruefAblaufDat("Mein Ablauf", 0, eigen, MainForm.myDaten.CopyDefaultGwDat(), db.DBSetDatenBankPath("werk")));
+            MyMessageBox box = MainForm.myMessageBox;
+            using (Timer ja = new Timer { Interval = 100 })
+            using (SetupForm setup = new SetupForm())
+            {
+                ja.Tick += (s, e) => { if (box.Visible) box.DialogResult = DialogResult.Yes; };
+                ja.Start();
+                setup.Show();
+                ComboBox geraet = (ComboBox)Feld(setup, "comboBox_ger_pr_ablauf");
+                geraet.Items.Add("VDE 0701-0702 SK II");
+                geraet.SelectedIndex = 0;
+                ((TextBox)Feld(setup, "textBox_pr_ablauf")).Text = "Mein Ablauf";
+                setup.save_pr_ablauf_index = (long)db.DBGetPruefAblaufIndex("Mein Ablauf");
+                Aufruf(setup, "SetCheckBoxPruefAblauf", eigen);
+                ((Panel)Feld(setup, "panel_pr_ablauf")).Visible = true;
+                Aufruf(setup, "button_save_Click", setup, EventArgs.Empty);
+                Aufruf(setup, "button_save_Click", setup, EventArgs.Empty);
+
+                Assert.Equal(eigen, db.DBGetPruefAblauf("Mein Ablauf"));
+                object[] haken = { 0ul };
+                Aufruf(setup, "SetPruefAblauf", haken);
+                Assert.Equal(eigen, (ulong)haken[0]);
+            }
+        }
+
         // Job 17: the editor's check boxes give back the bits of ConstPruefablauf, the trip currents
         // of the fixed PRCD sequences included.
         [Fact]
