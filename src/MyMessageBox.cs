@@ -175,17 +175,19 @@ namespace NorvoRio {
                     break;
             }
 
-            // Focus is requested before the form is shown. A default button that is hidden for the
-            // chosen layout receives no visible focus.
+            // The default button becomes the box's active control before the form is shown and
+            // takes the focus when it shows (Focus() on the hidden box is lost under Mono, and the
+            // button used last time kept it). A default button that is hidden for the chosen
+            // layout receives no visible focus.
             switch (defaultButton) {
                 case MessageBoxDefaultButton.Button1:
-                    gradientFilledButton1.Focus();
+                    gradientFilledButton1.Select();
                     break;
                 case MessageBoxDefaultButton.Button2:
-                    gradientFilledButton2.Focus();
+                    gradientFilledButton2.Select();
                     break;
                 case MessageBoxDefaultButton.Button3:
-                    gradientFilledButton3.Focus();
+                    gradientFilledButton3.Select();
                     break;
             }
 

@@ -117,6 +117,35 @@ namespace NorvoRio.Tests
             Assert.True(per_druck_beantwortet);
         }
 
+        // The question box is reused: after a question answered Ja, Return on the next one goes
+        // to that one's default button (Nein), not to the button used last time.
+        [Fact]
+        public void Zweite_Frage_antwortet_mit_ihrem_Vorgabeknopf()
+        {
+            MyMessageBox box = MainForm.myMessageBox;
+            DialogResult zweite;
+            using (Timer bediener = new Timer { Interval = 300 })
+            {
+                bediener.Tick += (s, e) =>
+                {
+                    Control fokus = box.Controls.Cast<Control>().FirstOrDefault(c => c.Focused);
+                    if (fokus == null || box.Text == "1")
+                    {
+                        // a click of the mouse on Ja
+                        Control ja = box.Controls.Find("gradientFilledButton1", true)[0];
+                        Nachricht(ja, 0x201, 1);
+                        Nachricht(ja, 0x202, 0);
+                    }
+                    else
+                        Nachricht(fokus, 0x100, (int)Keys.Enter);
+                };
+                bediener.Start();
+                Assert.Equal(DialogResult.Yes, box.Show("?", "1", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1));
+                zweite = box.Show("?", "2", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
+            }
+            Assert.Equal(DialogResult.No, zweite);
+        }
+
         // The new-device forms of Setup, the automatic test and the device selection: a name
         // typed into an editable list and confirmed with Return becomes the entry, each key once
         // (under Mono the form sees a key for the box and again for its edit field).
@@ -142,7 +171,7 @@ namespace NorvoRio.Tests
         }
 
         // A key message (WM_KEYDOWN, WM_KEYUP, WM_CHAR) as the message loop hands it to the control.
-        private static void Nachricht(Control ziel, int msg, int wparam)
+        internal static void Nachricht(Control ziel, int msg, int wparam)
         {
             Message m = Message.Create(ziel.Handle, msg, (IntPtr)wparam, IntPtr.Zero);
             typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ziel, new object[] { m });
