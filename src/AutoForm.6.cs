@@ -352,13 +352,14 @@ namespace NorvoRio
                         {
                             // On decline the unknown ID is dropped from the list and the first
                             // entry is selected without running the selection handler.
-                            // SelectedIndex = 0 throws if the list is empty.
+                            // SelectedIndex = 0 throws if the list is empty. Under Mono removing
+                            // the selected entry selects another, so the handler is off first.
+                            comboBox_ident_nr.SelectedIndexChanged -= new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
                             if (comboBox_ident_nr.Items.Contains(ident_nr))
                             {
                                 comboBox_ident_nr.Items.Remove(ident_nr);
                             }
                             
-                            comboBox_ident_nr.SelectedIndexChanged -= new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
                             comboBox_ident_nr.SelectedIndex = 0;
                             comboBox_ident_nr.SelectedIndexChanged += new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
                         }

@@ -171,10 +171,6 @@ namespace NorvoRio
                                     this.comboBox_ident_nr.Text = ident_nr;
                                 else
                                     comboBox_ident_nr_SelectedIndexChanged(this, EventArgs.Empty);
-
-                                // The selection handler is attached again here. If it is already
-                                // attached, it will run more than once per selection.
-                                this.comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
                             }
                         }
                         else
@@ -195,11 +191,12 @@ namespace NorvoRio
                             else
                             {
                                 //Eintrag löschen
+                                this.comboBox_ident_nr.SelectedIndexChanged -= new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
                                 this.comboBox_ident_nr.Items.Remove(ident_nr);
                                 // The ID is removed from the list and the first entry is selected
                                 // with the handler detached, so this reset does not start another
-                                // lookup. This throws if the list is now empty.
-                                this.comboBox_ident_nr.SelectedIndexChanged -= new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
+                                // lookup (under Mono removing the selected entry selects another).
+                                // This throws if the list is now empty.
                                 this.comboBox_ident_nr.SelectedIndex = 0;
                                 this.comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
                             }

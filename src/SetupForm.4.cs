@@ -528,8 +528,8 @@ namespace NorvoRio
             button_neues_geraet = false;
             button_neuer_pr_ablauf = false;
             this.Text = Program.Texte.GetString("setup_frm_db_str");
-            comboBox_ident_nr.Focus();
             panel_db_setup.Visible = true;
+            comboBox_ident_nr.Focus();
             panel_db_setup.Refresh();
             Application.DoEvents();
             // The RFID reader is told to go back to its idle state after each database action.

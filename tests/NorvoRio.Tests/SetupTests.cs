@@ -265,6 +265,68 @@ namespace NorvoRio.Tests
             }
         }
 
+        // Job 7: idents typed in a row into AutoForm's list. An unknown one answered Nein leaves
+        // the selection handler on once, so the next typed letter opens no device (Mono's list
+        // selects by that letter) and the next ident + Return shows its device.
+        [Fact]
+        public void Getippte_Identnummern_nacheinander_in_AutoForm()
+        {
+            DatenBank db = MainForm.myTelveren700DB;
+            NeueDatenbank("werk");
+            string alt_kunde = IniConfig.DatenbankKundenName;
+            long alt_kunden_index = IniConfig.DatenbankKundenIndex;
+            bool alt_alle = IniConfig.SystemAlleAnzeigen;
+            KundenDat kunde = new KundenDat();
+            kunde.name = "Muster GmbH"; kunde.strasse = "Hauptstr. 5"; kunde.plz = "12345";
+            ComboBox kunden = new ComboBox();
+            Assert.True(db.DBAddNewKundeDB("werk", ref kunden, kunde, new KundenDat()));
+            long kunden_index = Convert.ToInt64(db.DBGetKundenRowsByName("werk", "Muster GmbH")["Kunden_Index"]);
+            foreach (string ident in new[] { "B100", "B200" })
+            {
+                GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
+                geraet.ident_nr = ident; geraet.bezeichnung = "Bohrmaschine"; geraet.hersteller = ""; geraet.serien_nr = "";
+                geraet.abteilung = ""; geraet.bemerkung = ""; geraet.pr_ablauf_name = "VDE 0701-0702 SK I"; geraet.pr_ablauf_index = 1;
+                geraet.pr_ablauf = 0x1220037; geraet.pruefintervall = 12; geraet.pr_datum = Konstanten.MYNULLDATE; geraet.next_pruefung = new DateTime(2027, 12, 14);
+                Assert.True(db.DBSetZalsazoGeraete("werk", ref geraet, kunden_index));
+            }
+            IniConfig.DatenbankKundenName = "Muster GmbH";
+            IniConfig.DatenbankKundenIndex = 0;
+            IniConfig.SystemAlleAnzeigen = true;
+            MyMessageBox box = MainForm.myMessageBox;
+            int fragen = 0;
+            try
+            {
+                using (Timer nein = new Timer { Interval = 100 })
+                using (AutoForm auto = new AutoForm())
+                {
+                    ComboBox ident_nr = (ComboBox)Feld(auto, "comboBox_ident_nr");
+                    Panel auswahl = (Panel)Feld(auto, "panel_auswahl");
+                    // Nein, and the list gets the focus back (WM_SETFOCUS) as the question closes
+                    nein.Tick += (s, e) => { if (box.Visible) { fragen++; box.DialogResult = DialogResult.No; FormTests.Nachricht(ident_nr, 0x7, 0); } };
+                    nein.Start();
+                    auto.Show();
+                    Assert.Equal(2, ident_nr.Items.Count);
+                    MainForm.myDaten.SetGeraeteDat(new GeraeteDat());
+                    FormTests.Nachricht(ident_nr, 0x7, 0);
+                    foreach (char c in "B300\rB")
+                        FormTests.Nachricht(ident_nr, 0x102, c);
+                    Assert.Equal(1, fragen);
+                    Assert.True(auswahl.Visible);
+                    Assert.Null(MainForm.myDaten.GetGeraeteDat().ident_nr);
+                    foreach (char c in "100\r")
+                        FormTests.Nachricht(ident_nr, 0x102, c);
+                    Assert.Equal("B100", MainForm.myDaten.GetGeraeteDat().ident_nr);
+                    Assert.False(auswahl.Visible);
+                }
+            }
+            finally
+            {
+                IniConfig.DatenbankKundenName = alt_kunde;
+                IniConfig.DatenbankKundenIndex = alt_kunden_index;
+                IniConfig.SystemAlleAnzeigen = alt_alle;
+            }
+        }
+
         // Job 17: the editor's check boxes give back the bits of ConstPruefablauf, the trip currents
         // of the fixed PRCD sequences included.
         [Fact]
