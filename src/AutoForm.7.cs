@@ -19,7 +19,7 @@ namespace NorvoRio
             // The selection handler is detached while Text and DropDownStyle change, so those
             // changes don't fire it as if the user had picked a device. It is reattached at the
             // end of the method on every path, once: SetIdentNr's database read puts it on again
-            // itself, so it is taken off there first.
+            // itself, so it is taken off once more just before.
             comboBox_ident_nr.SelectedIndexChanged -= new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
             if ((comboBox_ident_nr.DropDownStyle == ComboBoxStyle.DropDownList) &&
                 (e.KeyChar != '\n') && (key_eing_str.Length > 0))
