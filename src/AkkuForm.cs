@@ -60,8 +60,7 @@ namespace NorvoRio
 
         ~AkkuForm()
         {
-            this.imageList.Dispose();
-            this.Dispose();
+            // Managed resources are released in Dispose(bool) when disposing is true.
         }
 
 		private void AkkuForm_Load(object sender, System.EventArgs e)
@@ -127,6 +126,10 @@ namespace NorvoRio
 				if (components != null) 
 				{
 					components.Dispose();
+				}
+				if (imageList != null)
+				{
+					imageList.Dispose();
 				}
 			}
 			base.Dispose( disposing );
