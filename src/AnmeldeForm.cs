@@ -95,7 +95,7 @@ namespace NorvoRio
 
         ~AnmeldeForm()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         private void AnmeldeForm_Closing(object sender, CancelEventArgs e)
