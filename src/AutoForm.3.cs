@@ -26,7 +26,7 @@ namespace NorvoRio
 
     ~AutoForm()
     {
-      this.Dispose();
+      this.Dispose(false);
     }
 
     private void AutoForm_Load(object sender, System.EventArgs e)
@@ -445,7 +445,7 @@ namespace NorvoRio
         }
         else if (myListView != null)
         {
-          MainForm.egFrm.PutInputText(myListView.FocusedItem.Text, 500, '\0');
+          MainForm.egFrm.PutInputText(myListView.FocusedItem != null ? myListView.FocusedItem.Text : "", 500, '\0');
           if (myListView.Name == listView_ident_nr.Name)
             MainForm.egFrm.SetInputForm('n', 0, 0);
           else
