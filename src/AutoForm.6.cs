@@ -53,12 +53,12 @@ namespace NorvoRio
                     the_ger_dat.p_nenn = Convert.ToSingle(textBox_ger_pnenn.Text);
                 else
                     the_ger_dat.p_nenn = 0;
-                // These three cable fields are converted without an empty check, so blank text
-                // throws a FormatException. GrundstellungGerDatenForm pre-fills them (5, 2 or 3,
-                // 1.5) for that reason.
-                the_ger_dat.leit_laenge = Convert.ToSingle(textBox_ger_leit_laenge.Text);
-                the_ger_dat.anz_leiter = Convert.ToSingle(textBox_ger_anz_leiter.Text);
-                the_ger_dat.leit_quersch = Convert.ToSingle(textBox_ger_leit_quersch.Text);
+                // For these three cable fields, blank or non-numeric text keeps the value the
+                // record already had. GrundstellungGerDatenForm pre-fills them (5, 2 or 3,
+                // 1.5).
+                try { the_ger_dat.leit_laenge = Convert.ToSingle(textBox_ger_leit_laenge.Text); } catch (FormatException) { }
+                try { the_ger_dat.anz_leiter = Convert.ToSingle(textBox_ger_anz_leiter.Text); } catch (FormatException) { }
+                try { the_ger_dat.leit_quersch = Convert.ToSingle(textBox_ger_leit_quersch.Text); } catch (FormatException) { }
                 if (textBox_ger_u_ausg.Text != "")
                     the_ger_dat.u_ausg = Convert.ToSingle(textBox_ger_u_ausg.Text);
                 else
@@ -352,7 +352,7 @@ namespace NorvoRio
                         {
                             // On decline the unknown ID is dropped from the list and the first
                             // entry is selected without running the selection handler.
-                            // SelectedIndex = 0 throws if the list is empty. Under Mono removing
+                            // No entry is selected if the list is empty. Under Mono removing
                             // the selected entry selects another, so the handler is off first.
                             comboBox_ident_nr.SelectedIndexChanged -= new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
                             if (comboBox_ident_nr.Items.Contains(ident_nr))
@@ -360,7 +360,8 @@ namespace NorvoRio
                                 comboBox_ident_nr.Items.Remove(ident_nr);
                             }
                             
-                            comboBox_ident_nr.SelectedIndex = 0;
+                            if (comboBox_ident_nr.Items.Count > 0)
+                                comboBox_ident_nr.SelectedIndex = 0;
                             comboBox_ident_nr.SelectedIndexChanged += new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
                         }
                     }
