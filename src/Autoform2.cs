@@ -184,8 +184,15 @@ namespace NorvoRio
         /// </summary>
         private void textBox_ger_pnenn_TextChanged(object sender, EventArgs e)
         {
-            if (this.textBox_ger_pnenn.Text != "") MainForm.eingabe_zusatzdat.p_nenn = Convert.ToSingle(this.textBox_ger_pnenn.Text);
-            else MainForm.eingabe_zusatzdat.p_nenn = 0;
+            try
+            {
+                if (this.textBox_ger_pnenn.Text != "") MainForm.eingabe_zusatzdat.p_nenn = Convert.ToSingle(this.textBox_ger_pnenn.Text);
+                else MainForm.eingabe_zusatzdat.p_nenn = 0;
+            }
+            catch
+            {
+                //Wert war nicht umsetzbar
+            }
         }
 
         private void textBox_ger_leit_daten_TextChanged(object sender, EventArgs e)
