@@ -233,9 +233,9 @@ namespace NorvoRio
                 }
                 else
                 {
-                    // The port is registered with bt_adresse, not the address of the matched
-                    // device, so a match by name alone still uses the passed address.
-                    CreateVitualPort(port_name, bt_adresse, pin_code);
+                    // The port is registered with bt_adresse; if no address was passed, the
+                    // address of the matched device is used instead.
+                    CreateVitualPort(port_name, (bt_adresse != "") ? bt_adresse : m_ConnectedDevice.DeviceAddress.ToString(), pin_code);
                 }
             }
             catch (Exception ex)
