@@ -42,9 +42,9 @@ namespace NorvoRio
         //---------------------------------------------------------------------------------
         ~ControllerProgForm()
         {
-            // The finalizer runs on the finalizer thread and calls Dispose, which also releases
-            // the components container.
-            Dispose();
+            // The finalizer runs on the finalizer thread and calls Dispose(false), which leaves
+            // managed objects such as child controls and the components container untouched.
+            Dispose(false);
         }
 
         private void ControllerProgForm_Activated(object sender, EventArgs e)
