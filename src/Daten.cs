@@ -39,8 +39,7 @@ namespace NorvoRio
             // Steuer      
             myZalsazoDat.MwDat.SteuerDat.test_kenner = null;
             // After this constructor, test_kenner stays null until SetTestKenner runs.
-            // WriteSteuerDat in write mode then fails at once on the CopyTo, falls into its catch
-            // and hands back the stored SteuerDat.
+            // WriteSteuerDat in write mode then packs ten zero bytes in its place.
             myZalsazoDat.MwDat.SteuerDat.skl_status = 1;
             myZalsazoDat.MwDat.SteuerDat.sl_status = 0;
             myZalsazoDat.MwDat.SteuerDat.mess_status = 1;
@@ -1886,10 +1885,13 @@ namespace NorvoRio
                         // Layout: test_kenner 10, soll 2, ist 2, four limits 16, sys_status 2,
                         // four status bytes, vde751 2, rcd 4, err 1, 43 bytes in total.
                         // test_kenner must be at most 10 bytes, or every later field shifts.
-                        mwdat.test_kenner.CopyTo(arr, index);
-                        i += mwdat.test_kenner.Length;
+                        if (mwdat.test_kenner != null)
+                        {
+                            mwdat.test_kenner.CopyTo(arr, index);
+                            i += mwdat.test_kenner.Length;
+                        }
 
-                        j = mwdat.test_kenner.Length;
+                        j = (mwdat.test_kenner != null) ? mwdat.test_kenner.Length : 0;
                         while (j < 10)
                         {
                             arr[i++] = 0;
