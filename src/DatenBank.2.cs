@@ -88,7 +88,7 @@ namespace NorvoRio
                 if ((akt_abteilung != null) && (akt_abteilung != "")
                     && abteilung.Items.Contains(akt_abteilung))
                     abteilung.Text = akt_abteilung;
-                else
+                else if (abteilung.Items.Count > 0)
                     abteilung.SelectedIndex = 0;
                 // This stores the text that was actually selected, which may differ from
                 // akt_abteilung if that value was not in the list.
