@@ -262,10 +262,12 @@ namespace NorvoRio
 
                 sqlConnection.Close();
 
-                // This second delete matches on the device ID alone, without the customer index,
-                // so devices with the same ID under other customers are removed too.
+                // This second delete matches on the device ID and the customer index, so devices
+                // with the same ID under other customers are kept.
                 sqlCommand.CommandText = "DELETE FROM [Geraete] " +
-                                            "WHERE (([Geraete_ID] = @geraete_id));";
+                                            "WHERE (([Geraete_Kunden_Index] = @kunden_index) " +
+                                            "AND ([Geraete_ID] = @geraete_id));";
+                sqlCommand.Parameters.AddWithValue("@kunden_index", K_Index);
 
                 sqlConnection.Open();
 
