@@ -491,11 +491,10 @@ namespace NorvoRio
             SQLiteDataReader sqliteDR = sqliteCMD.ExecuteReader();
             while (sqliteDR.Read())
             {
-                // The same command object that is feeding the open reader is reused for the
-                // deletes; this depends on the provider allowing a command to run while the reader
-                // is still open on that connection.
-                sqliteCMD.CommandText = "Delete FROM [Ergebnisse] WHERE (([Ergebnisse_Geraete_Index] = " + sqliteDR["Geraete_Index"] + "));";
-                sqliteCMD.ExecuteNonQuery();
+                // A separate command object runs the deletes; this depends on the provider
+                // allowing a command to run while the reader is still open on that connection.
+                SQLiteCommand deleteCMD = new SQLiteCommand("Delete FROM [Ergebnisse] WHERE (([Ergebnisse_Geraete_Index] = " + sqliteDR["Geraete_Index"] + "));", cnnSQLite);
+                deleteCMD.ExecuteNonQuery();
             }
             sqliteDR.Close();
             cnnSQLite.Close();
