@@ -573,8 +573,8 @@ namespace NorvoRio
                     // tests on or after that day.
                     if (pruef_date != DateTime.MinValue)
                     {
-                        string _datum = pruef_date.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Ergebnisse_Datum >= CONVERT(DATETIME, '" + _datum + "', 104)";
+                        com.Parameters.AddWithValue("@pruef_date", pruef_date.Date);
+                        com.CommandText += " and Ergebnisse_Datum >= @pruef_date";
                     }
 
                     com.CommandText += " ORDER BY Ergebnisse_Datum DESC";
@@ -685,16 +685,16 @@ namespace NorvoRio
                     // next test is due on or before that day.
                     if (next_test != DateTime.MinValue)
                     {
-                        string datum = next_test.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Datum_Naechste_Pruefung <= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@next_test", next_test.Date);
+                        com.CommandText += " and Geraete_Datum_Naechste_Pruefung <= @next_test";
                     }
 
                     // DateTime.MinValue disables this filter. Any other date keeps devices tested
                     // on or after that day.
                     if (pruef_date != DateTime.MinValue)
                     {
-                        string datum = pruef_date.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Pruefdatum >= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@pruef_date", pruef_date.Date);
+                        com.CommandText += " and Geraete_Pruefdatum >= @pruef_date";
                     }
 
                     com.CommandText += " ORDER BY Geraete_ID";
@@ -816,14 +816,14 @@ namespace NorvoRio
 
                     if (next_test != DateTime.MinValue)
                     {
-                        string datum = next_test.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Datum_Naechste_Pruefung <= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@next_test", next_test.Date);
+                        com.CommandText += " and Geraete_Datum_Naechste_Pruefung <= @next_test";
                     }
 
                     if (pruef_date != DateTime.MinValue)
                     {
-                        string datum = pruef_date.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Pruefdatum >= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@pruef_date", pruef_date.Date);
+                        com.CommandText += " and Geraete_Pruefdatum >= @pruef_date";
                     }
 
                     com.CommandText += " ORDER BY Geraete_ID";
