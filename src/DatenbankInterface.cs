@@ -871,7 +871,7 @@ namespace NorvoRio
                     SQLiteCommand sql_cmd = new SQLiteCommand();    //Create a new SQLite Command
                     sql_cmd.Connection = conn;  //Set the connection 
 
-                    sql_cmd.CommandText = "DELETE FROM [Kunden] WHERE (([Kunden_Index] = '" + kundenDat.kunden_index + "'));";
+                    sql_cmd.CommandText = "DELETE FROM [Kunden] WHERE (([Kunden_Index] = '" + Convert.ToInt64(dbank_zeile["Kunden_Index"]) + "'));";
 
                     //Open the connection
                     conn.Open();
