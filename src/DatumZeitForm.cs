@@ -68,7 +68,7 @@ namespace NorvoRio
         }
         ~DatumZeitForm()
         {
-            Dispose();
+            Dispose(false);
         }
 
         private void DatumZeitForm_Activated(object sender, EventArgs e)
