@@ -41,7 +41,7 @@ namespace NorvoRio
 
         ~GuiProgForm()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         private void GuiUpdate()
@@ -123,6 +123,10 @@ namespace NorvoRio
                     catch (Exception ex)
                     {
                         Console.WriteLine(ex.ToString());
+                        if (File.Exists(Konstanten.PathProgrammNameOld) && !File.Exists(Konstanten.PathProgrammName))
+                        {
+                            File.Move(Konstanten.PathProgrammNameOld, Konstanten.PathProgrammName);
+                        }
                     }
                     finally
                     {
