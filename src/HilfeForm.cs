@@ -675,8 +675,10 @@ namespace NorvoRio
         /// </summary>
         private void listBox_main_auswahl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // SelectedIndex is used as an array index without a check. It is only expected to fire
-            // for a real row, because code-driven changes happen with this handler detached.
+            // SelectedIndex is used as an array index. Clearing the list while this handler is
+            // attached fires it with no row selected, and that case opens nothing.
+            if (listBox_hilfe_auswahl.SelectedIndex < 0)
+                return;
             hilfe_kenner[hilfe_stufe] = listen_kenner[listBox_hilfe_auswahl.SelectedIndex];
             hilfe_index[hilfe_stufe] = listBox_hilfe_auswahl.SelectedIndex;
             button_ok_Click(this, EventArgs.Empty);
