@@ -1087,7 +1087,14 @@ namespace NorvoRio
                 xmlReaderSettings.Schemas.Add(null, Konstanten.PathXSDSchemaIniConfig);
                 XmlReader reader = XmlReader.Create(Konstanten.PathXMLIniConfig, xmlReaderSettings);
 
-                xmldoc.Load(reader);
+                try
+                {
+                    xmldoc.Load(reader);
+                }
+                finally
+                {
+                    reader.Close();
+                }
 
                 XmlNamespaceManager nmsp = new XmlNamespaceManager(xmldoc.NameTable);
                 nmsp.AddNamespace(PREFIX, "Telveren_ST755");
@@ -1096,221 +1103,221 @@ namespace NorvoRio
                 XmlNode xmlNode;
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SystemDat/IniConfig:Sprache", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     System_Sprache = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SystemDat/IniConfig:Passwort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     System_Passwort = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SystemDat/IniConfig:Testintervall", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     System_Testintervall = Convert.ToUInt16(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SystemDat/IniConfig:Einstellung", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     System_Einstellung = Convert.ToUInt64(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SystemDat/IniConfig:DateNextTest", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     System_DateNextTest = Convert.ToDateTime(xmlNode.InnerText).ToLocalTime();
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SystemDat/IniConfig:AlleAnzeigen", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     System_AlleAnzeigen = XmlConvert.ToBoolean(xmlNode.InnerText);
                 #endregion SystemDat
 
                 #region SerMessPort
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerMessPort/IniConfig:BaudrateMessPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Baudrate_MessPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerMessPort/IniConfig:ParityMessPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Parity_MessPort = ParityAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerMessPort/IniConfig:DatenBitsMessPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DatenBits_MessPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerMessPort/IniConfig:StopBitsMessPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     StopBits_MessPort = StopBitsAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerMessPort/IniConfig:PortNameMessPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     PortName_MessPort = xmlNode.InnerText;
                 #endregion SerMessPort
 
                 #region SerScanerPort
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerScanerPort/IniConfig:BaudrateScanerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Baudrate_ScanerPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerScanerPort/IniConfig:ParityScanerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Parity_ScanerPort = ParityAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerScanerPort/IniConfig:DatenBitsScanerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DatenBits_ScanerPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerScanerPort/IniConfig:StopBitsScanerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     StopBits_ScanerPort = StopBitsAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerScanerPort/IniConfig:PortNameScanerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     PortName_ScanerPort = xmlNode.InnerText;
                 #endregion SerScanerPort
                 
                 #region DatenbankDat
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:DBPath", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_Path = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:DBName", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_Name = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:KundenName", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_KundenName = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:KundenIndex", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_KundenIndex = Convert.ToInt64(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:CountKundenRow", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_CountKundenRow = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:BenutzerName", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_BenutzerName = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:BenutzerPasswort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_BenutzerPasswort = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:BenutzerIndex", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_BenutzerIndex = Convert.ToInt64(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:Abteilung", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_Abteilung = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:BackUpCount", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_BackUpCount = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:Bezeichnung", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_Bezeichnung = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:Hersteller", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_Hersteller = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:DatenbankDat/IniConfig:Pruefablauf", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DB_Pruefablauf = UnEscapeXML(xmlNode.InnerText);
                 #endregion DatenbankDat
 
                 #region PrueferDat
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:PrueferDat/IniConfig:Firma", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Pruefer_Firma = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:PrueferDat/IniConfig:PLZ_Ort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Pruefer_PLZ_Ort = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:PrueferDat/IniConfig:Auftrags_Nr", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Pruefer_Auftrags_Nr = UnEscapeXML(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:PrueferDat/IniConfig:Pruefer", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Pruefer_Pruefer = UnEscapeXML(xmlNode.InnerText);
                 #endregion PrueferDat
 
                 #region SerDruckerPort
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:BaudrateDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Baudrate_DruckerPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:ParityDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Parity_DruckerPort = ParityAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:DatenBitsDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DatenBits_DruckerPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:StopBitsDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     StopBits_DruckerPort = StopBitsAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:PortNameDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     PortName_DruckerPort = xmlNode.InnerText;
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:BTDeviceNameDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     BTDeviceName_DruckerPort = xmlNode.InnerText;
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:BTDeviceAdresseDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     BTDeviceAdresse_DruckerPort = xmlNode.InnerText;
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerDruckerPort/IniConfig:BTDevicePinCodeDruckerPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     BTDevicePinCode_DruckerPort = xmlNode.InnerText;
                 #endregion SerDruckerPort
 
                 #region SerRFIDPort
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerRFIDPort/IniConfig:BaudrateRFIDPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Baudrate_RFIDPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerRFIDPort/IniConfig:ParityRFIDPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Parity_RFIDPort = ParityAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerRFIDPort/IniConfig:DatenBitsRFIDPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DatenBits_RFIDPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerRFIDPort/IniConfig:StopBitsRFIDPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     StopBits_RFIDPort = StopBitsAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerRFIDPort/IniConfig:PortNameRFIDPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     PortName_RFIDPort = xmlNode.InnerText;
                 #endregion SerRFIDPort
 
                 #region SerPcPort
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerPcPort/IniConfig:BaudratePcPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Baudrate_PcPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerPcPort/IniConfig:ParityPcPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     Parity_PcPort = ParityAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerPcPort/IniConfig:DatenBitsPcPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     DatenBits_PcPort = Convert.ToInt32(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerPcPort/IniConfig:StopBitsPcPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     StopBits_PcPort = StopBitsAnalysis(xmlNode.InnerText);
 
                 xmlNode = xmldoc.SelectSingleNode("/IniConfig:IniConfig/IniConfig:SerPcPort/IniConfig:PortNamePcPort", nmsp);
-                if (xmlNode.InnerText != "")
+                if (xmlNode != null && xmlNode.InnerText != "")
                     PortName_PcPort = xmlNode.InnerText;
                 #endregion SerPcPort
 
