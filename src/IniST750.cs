@@ -163,7 +163,7 @@ namespace NorvoRio
                 // be qualified with IniST750.
                 XmlNode GerEinstellungen = m_Doc.SelectSingleNode("/IniSystemST750:IniSystemST750/IniSystemST750:GeräteEinstellungen/IniSystemST750:GerEinstellungen", nsmgr);
                 // Wert nur Umsetzen wenn der ausgelesene Wert auch verwertbar ist
-                if (GerEinstellungen.InnerText != "") IniST750.GerEinstellungen = Convert.ToUInt32(GerEinstellungen.InnerText);
+                if (GerEinstellungen.InnerText != "") IniST750.GerEinstellungen = Convert.ToUInt64(GerEinstellungen.InnerText);
 
                 XmlNode LandesName = m_Doc.SelectSingleNode("/IniSystemST750:IniSystemST750/IniSystemST750:GeräteEinstellungen/IniSystemST750:LandesName", nsmgr);
                 // Wert nur Umsetzen wenn der ausgelesene Wert auch verwertbar ist
