@@ -250,8 +250,8 @@ namespace NorvoRio
 
 		~LanguageRegionForm()
 		{
-			// The finalizer calls the base Dispose.
-			base.Dispose();
+			// The finalizer takes the non-disposing path, so child controls are not touched.
+			Dispose(false);
 		}
 
 		
