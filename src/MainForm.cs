@@ -1023,10 +1023,10 @@ namespace NorvoRio
                         String filename;
                         String shortfilename;
                         allfiles = System.IO.Directory.GetFiles(Konstanten.DB_PathName, "*" + Konstanten.DB_Ext);
-                        // The first *.db file found is the fallback. The loop below replaces it
+                        // The first customer *.db file found is the fallback. The loop below replaces it
                         // with the configured database when that one is present. The fixed
                         // sequence and visual-inspection databases are never chosen by name.
-                        akt_db_name = System.IO.Path.GetFileNameWithoutExtension(allfiles[0]);
+                        akt_db_name = null;
                         foreach (String item in allfiles)
                         {
                             filename = item;
@@ -1037,6 +1037,7 @@ namespace NorvoRio
                                  shortfilename.CompareTo(Konstanten.DB_SichtpruefungenVar) != 0 &&
                                  shortfilename.CompareTo(Konstanten.DB_SichtpruefungenFest) != 0)
                             {
+                                if (akt_db_name == null) akt_db_name = shortfilename;
                                 if (shortfilename == IniConfig.DatenbankName)
                                 {
                                     akt_db_name = shortfilename;
@@ -1979,6 +1980,7 @@ namespace NorvoRio
             MainForm.myDaten.ClrErgebnissDat();
             MainForm.myDaten.ClrRcdStatus(0xffffffff);
             MainForm.myDaten.SetGerPruefAblauf(selekt_maske_pr_ablauf);
+            MainForm.myDaten.ClrGerPruefAblauf(819986432ul);
             MainForm.myDaten.SetGerPruefAblauf(2097152ul);
             selekt_maske_pr_ablauf = MainForm.myDaten.GetGerPruefAblauf();
             MainForm.pr_ablauf_getestet = 0;
