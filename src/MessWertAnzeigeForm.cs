@@ -352,7 +352,7 @@ namespace NorvoRio
                             {
                                 // The next test date is counted from now, not from pr_datum, by
                                 // adding pruefintervall months; Convert.ToInt16 throws if the
-                                // interval does not fit a short, and the catch below then swallows
+                                // interval does not fit a short, and the catch below then reports
                                 // it, so nothing is saved.
                                 myben700dat.GeraeteDat.next_pruefung = DateTime.Now.AddMonths(System.Convert.ToInt16(myben700dat.GeraeteDat.pruefintervall));
                             }
@@ -370,6 +370,7 @@ namespace NorvoRio
                             // and a successful write sets OK, both of which end it.
                             do
                             {
+                                myResult = System.Windows.Forms.DialogResult.None;
                                 // If the storage card check fails, nothing is written and
                                 // DialogResult is not changed in this pass, so the loop condition
                                 // alone decides whether it repeats.
@@ -413,7 +414,7 @@ namespace NorvoRio
                                     }
                                 }
                             } while (this.DialogResult != System.Windows.Forms.DialogResult.OK
-                                    && this.DialogResult != System.Windows.Forms.DialogResult.None
+                                    && myResult == System.Windows.Forms.DialogResult.Yes
                                     && this.DialogResult != System.Windows.Forms.DialogResult.Abort);                            
                            
                             // Ergebnisse auf dem ST-760-Chip schreiben
@@ -448,7 +449,11 @@ namespace NorvoRio
                         this.DialogResult = System.Windows.Forms.DialogResult.Abort;
                     }
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    MainForm.myMessageBox.Show(ex.Message, Program.Texte.GetString("msg_str_caption_3"),
+                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
+                }
                 finally
                 {
                         this.panel_ergebnis.Visible = false;
