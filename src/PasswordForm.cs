@@ -69,12 +69,12 @@ namespace NorvoRio
         }
 
         /// <summary>
-        /// The finalizer calls Dispose, so the form's resources are released even when the caller
-        /// never disposes it.
+        /// The finalizer calls Dispose(false), so only the non-managed cleanup path runs when the
+        /// caller never disposes the form.
         /// </summary>
         ~PasswordForm()
         {         
-               Dispose();            
+               Dispose(false);            
         }
         
         private void Password_Activated(object sender, EventArgs e)
