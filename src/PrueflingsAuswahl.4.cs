@@ -310,11 +310,11 @@ namespace NorvoRio
         else this.textBox_ger_leit_quersch.Text = mygeraeteDat.leit_quersch.ToString("##0.##");
         if (mygeraeteDat.u_ausg == 0) this.textBox_ger_u_ausg.Text = "";
         else this.textBox_ger_u_ausg.Text = mygeraeteDat.u_ausg.ToString("####0");
-        if (this.radioButton_ger_u_dc.Checked) mygeraeteDat.u_dc_ac = 1;
-        else mygeraeteDat.u_dc_ac = 0;
-        // An empty test time falls back to the system default test time.
-        if (this.textBox_ger_testzeit.Text != "") mygeraeteDat.testzeit = System.Convert.ToUInt16(this.textBox_ger_testzeit.Text);
-        else mygeraeteDat.testzeit = mysys.gw_test_zeit;
+        if (mygeraeteDat.u_dc_ac == 1) this.radioButton_ger_u_dc.Checked = true;
+        else this.radioButton_ger_u_ac.Checked = true;
+        // A zero test time is shown as the system default test time.
+        if (mygeraeteDat.testzeit != 0) this.textBox_ger_testzeit.Text = mygeraeteDat.testzeit.ToString("####0");
+        else this.textBox_ger_testzeit.Text = mysys.gw_test_zeit.ToString("####0");
 
         this.dateTimePicker_ger.Value = mygeraeteDat.pr_datum;
         this.textBox_ger_next_pruefung.Text = mygeraeteDat.next_pruefung.ToShortDateString();
