@@ -55,11 +55,10 @@ namespace NorvoRio
                 geraete.p_nenn = Convert.ToSingle(textBox_ger_pnenn.Text);
             else
                 geraete.p_nenn = 0;
-            // Conductor length, count and cross-section have no empty-text check, so an empty
-            // field throws FormatException.
-            geraete.leit_laenge = Convert.ToSingle(textBox_ger_leit_laenge.Text);
-            geraete.anz_leiter = Convert.ToSingle(textBox_ger_anz_leiter.Text);
-            geraete.leit_quersch = Convert.ToSingle(textBox_ger_leit_quersch.Text);
+            // An empty conductor length, count or cross-section is saved as 0.
+            geraete.leit_laenge = textBox_ger_leit_laenge.Text != "" ? Convert.ToSingle(textBox_ger_leit_laenge.Text) : 0;
+            geraete.anz_leiter = textBox_ger_anz_leiter.Text != "" ? Convert.ToSingle(textBox_ger_anz_leiter.Text) : 0;
+            geraete.leit_quersch = textBox_ger_leit_quersch.Text != "" ? Convert.ToSingle(textBox_ger_leit_quersch.Text) : 0;
 
             if (textBox_ger_u_ausg.Text != "")
                 geraete.u_ausg = Convert.ToSingle(textBox_ger_u_ausg.Text);
@@ -308,10 +307,17 @@ namespace NorvoRio
         
         private void textBox_ger_pnenn_TextChanged(object sender, EventArgs e)
         {
-            if(textBox_ger_pnenn.Text!="")
-                MainForm.eingabe_zusatzdat.p_nenn = Convert.ToSingle(textBox_ger_pnenn.Text);
-            else
-                MainForm.eingabe_zusatzdat.p_nenn = 0;
+            try
+            {
+                if(textBox_ger_pnenn.Text!="")
+                    MainForm.eingabe_zusatzdat.p_nenn = Convert.ToSingle(textBox_ger_pnenn.Text);
+                else
+                    MainForm.eingabe_zusatzdat.p_nenn = 0;
+            }
+            catch
+            {
+                // Incomplete numeric input keeps the previous value.
+            }
         }
 
         private void textBox_ger_pruefintervall_TextChanged(object sender, EventArgs e)
