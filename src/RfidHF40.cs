@@ -131,6 +131,7 @@ namespace NorvoRio
 								if (rfid_ready_count++ > 1)
 								{
 									MainForm.myRFIDPort.CloseRFIDPort();
+									rfid_ready_count = 0;
 								}
 								// RfidCheck
 								else
@@ -681,7 +682,7 @@ namespace NorvoRio
 
 		/// <summary>
 		/// A reply starting with "m0100" counts as no tag, and so does any error. Otherwise the 16
-		/// hex characters from position 5 are the UID. trp_type is parsed as decimal from positions
+		/// hex characters from position 5 are the UID. trp_type is parsed as hex from positions
 		/// 7 and 8, which lie inside that UID.
 		/// </summary>
 		public string ScanTag()
@@ -694,7 +695,7 @@ namespace NorvoRio
                 if (CeckError() == 0  && (MainForm.myRFIDPort.EmpfMessage.Substring(0, 5) != "m0100"))
 				{
 					MainForm.myRfid.myRfidDat.uid = MainForm.myRFIDPort.EmpfMessage.Substring(5, 16);
-					MainForm.myRfid.myRfidDat.trp_type=Convert.ToByte(MainForm.myRFIDPort.EmpfMessage.Substring(7, 2));
+					MainForm.myRfid.myRfidDat.trp_type=Convert.ToByte(MainForm.myRFIDPort.EmpfMessage.Substring(7, 2), 16);
                     return(MainForm.myRFIDPort.EmpfMessage.Substring(5, 16));
 				}
 				else
@@ -716,10 +717,9 @@ namespace NorvoRio
             {
                 if (CeckError() == 0 && MainForm.myRFIDPort.EmpfMessage.Substring(0, 7) == tmp)
                 {
-                    // The two hex digits after the first character give the reply length.
-                    // Subtracting the 7 prefix characters leaves the data length. For example,
-                    // "x1F..." gives 0x1F - 7 = 24 characters.
-                    int loop = Convert.ToInt32(MainForm.myRFIDPort.EmpfMessage.Substring(1, 2), 16) - 7;
+                    // The data follows the 7 prefix characters as two hex characters per
+                    // requested byte, as in ReadDaten.
+                    int loop = length * 2;
                     return (MainForm.myRFIDPort.EmpfMessage.Substring(7, loop));
                 }
                 else
