@@ -100,7 +100,7 @@ namespace NorvoRio
                 // Fertig meldung vom Drucker ausgewertet
                 if ((mySerDatDruckerPort.r_buf[0] & 0x06) == 0) mySerDatDruckerPort.t_ready = true;
             }
-            catch (TimeoutException err)
+            catch (Exception err)
             {
                 System.Diagnostics.Debug.WriteLine("\nFehler beim Empfang vom Drucker: " + err.Message + "\n");
             }
