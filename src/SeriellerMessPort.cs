@@ -256,7 +256,7 @@ namespace NorvoRio
         /// <summary>
         /// Timer callback, fired 500 ms after a send with no complete reply. Outside flash mode it
         /// reopens the port and resends t_buf while anz_svers remains; once that budget is used up
-        /// it raises r_timeout. In flash mode it only reopens the port.
+        /// it raises r_timeout. In flash mode it reopens the port and raises r_timeout.
         /// </summary>
         private void OnEmpfTimerTick(object sender)
         {
@@ -285,6 +285,7 @@ namespace NorvoRio
                 else
                 {
                     InitMessPort();
+                    mySerDatMessPort.r_timeout = true;
                 }
             }
             catch (Exception ex)
@@ -441,12 +442,13 @@ namespace NorvoRio
         }
         /// <summary>
         /// Sends a text line, used in flash mode, where the reply is the two raw bytes checked by
-        /// Flash_OK. r_ready is cleared so only a fresh reply counts.
+        /// Flash_OK. r_ready and r_timeout are cleared so only a fresh reply or timeout counts.
         /// </summary>
         public void WriteString(string text)
         {
             StartEmpfTimer();
             mySerDatMessPort.r_ready = false;
+            mySerDatMessPort.r_timeout = false;
             SerMessPort.WriteLine(text);
         }
 
@@ -1281,8 +1283,8 @@ namespace NorvoRio
         }
 
         /// <summary>
-        /// The acknowledge bit is not cleared before sending, so a bit left over from an earlier
-        /// command can make this return true at once.
+        /// The acknowledge bit is cleared before sending, so only a new acknowledge satisfies the
+        /// wait.
         /// </summary>
         public bool SendComand(byte nach_kenn)
         {
@@ -1293,6 +1295,7 @@ namespace NorvoRio
             	newbuffer[0] = (byte)(nach_kenn | 0x80);
                 newbuffer[1] = 0;
                 newbuffer[2] = 0;
+                MainForm.myMessPort.ClrNachrOK(NachrOK_Quittung);
                 MainForm.myMessPort.SendMessPortDat(newbuffer, 0);
                 end = DateTime.Now.Ticks + 2500000;
                 //--------------------------------------------------
