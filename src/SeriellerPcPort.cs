@@ -255,8 +255,14 @@ namespace NorvoRio
 			catch(Exception)
 			{
                 // Every failure while reading, parsing or answering is reported to the PC with the
-                // same "Fehler" line; the cause is not sent.
-                WriteString("Fehler");
+                // same "Fehler" line, as far as the port still allows writing; the cause is not sent.
+                try
+                {
+                    WriteString("Fehler");
+                }
+                catch(Exception)
+                {
+                }
 			}
 		}
 
