@@ -247,7 +247,7 @@ namespace NorvoRio
                                     case "m":
 
                                         mySerDatRFIDPort.uid = hex_wert.Substring(5, 16);
-                                        mySerDatRFIDPort.trp_type = Convert.ToByte(hex_wert.Substring(7, 2));
+                                        mySerDatRFIDPort.trp_type = Convert.ToByte(hex_wert.Substring(7, 2), 16);
                                         break;
                                 }
                                 // If there is no '\r', LastIndexOf gives -1 and Remove throws. The
@@ -274,7 +274,7 @@ namespace NorvoRio
                                         try
                                         {
                                             mySerDatRFIDPort.uid = hex_wert.Substring(8, 16);
-                                            mySerDatRFIDPort.trp_type = Convert.ToByte(hex_wert.Substring(10, 2));
+                                            mySerDatRFIDPort.trp_type = Convert.ToByte(hex_wert.Substring(10, 2), 16);
                                             mySerDatRFIDPort.empf_message = hex_wert.Substring(7, len);
                                         }
                                         catch (Exception)
