@@ -236,11 +236,16 @@ namespace NorvoRio
                 comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
                 save_abteilung = IniConfig.DatenbankAbteilung;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Debug.WriteLine("\n Bei comboBox_Kunde_SelectedIndexChanged " + ex.Message + "\n");
             }
             finally
             {
+                comboBox_abteilung.SelectedIndexChanged -= new System.EventHandler(this.comboBox_abteilung_SelectedIndexChanged);
+                comboBox_abteilung.SelectedIndexChanged += new System.EventHandler(this.comboBox_abteilung_SelectedIndexChanged);
+                comboBox_ident_nr.SelectedIndexChanged -= new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
+                comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
                 comboBox_ident_nr.Focus();
                 MainForm.WaitCursorOff();
             }
@@ -280,11 +285,14 @@ namespace NorvoRio
                     textBox_anz_pruefl.Text            = comboBox_ident_nr.Items.Count.ToString();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Debug.WriteLine("\n Bei comboBox_abteilung_SelectedIndexChanged " + ex.Message + "\n");
             }
             finally
             {
+                comboBox_ident_nr.SelectedIndexChanged -= new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
+                comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
                 comboBox_ident_nr.Focus();
                 MainForm.WaitCursorOff();
             }
