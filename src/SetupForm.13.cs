@@ -687,9 +687,8 @@ namespace NorvoRio
             }
 
          
-            // The selection handler was detached above and is reattached only here, on Enter with
-            // a non-empty buffer. A new number is added to the list once, so duplicates are
-            // avoided.
+            // The selection handler was detached above and is reattached here on Enter. A new
+            // number is added to the list once, so duplicates are avoided.
             if (e.KeyChar == (char)13 && key_eing_str != "")
             {
                  if (this.panel_db_setup.Visible == true && key_eing_str != "")
@@ -710,6 +709,10 @@ namespace NorvoRio
                 // Clears the buffer so the next entry starts fresh.
                 key_eing_str = "";
 
+            }
+            else if (e.KeyChar == (char)13)
+            {
+                this.comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
             }
 
 
