@@ -13,9 +13,9 @@ namespace NorvoRio
 
         ~SetupForm()
         {
-            // The finalizer calls Dispose, so disposal also runs when the form is collected
-            // without being closed explicitly.
-            this.Dispose();
+            // The finalizer runs only the unmanaged part of disposal, because managed controls
+            // must not be touched from the finalizer thread.
+            this.Dispose(false);
         }
 
 
