@@ -332,11 +332,10 @@ namespace NorvoRio
                     GeraeteDat geraetedatum = new GeraeteDat();
                     if (textBox_ger_ident_nr.Text != "" && Char.IsLetterOrDigit(textBox_ger_ident_nr.Text, 0))
                     {
-                        // A number box that cannot be parsed ends the filling early. The catch is
-                        // empty, so the fields not yet set keep the defaults of a new GeraeteDat
-                        // and the device is still saved. For example, a bad conductor length
-                        // leaves the cross-section, voltage, test time, test sequence and
-                        // visual-inspection data at their defaults.
+                        // A number box that cannot be parsed ends the filling early and returns
+                        // without saving, so the device panel stays open and the entry can be
+                        // corrected. Any other failure also ends the filling early, but the
+                        // fields not yet set keep their defaults and the device is still saved.
                         try
                         {
                             geraetedatum.ident_nr = textBox_ger_ident_nr.Text;
@@ -395,6 +394,7 @@ namespace NorvoRio
                                 geraetedatum.sicht_pr_pruef = tmp_array;
                             }
                         }
+                        catch (FormatException) { return; }
                         catch (Exception) { }
                         // A new ident number or department marks the lists as out of date. The
                         // chosen name, maker and sequence are also remembered in the INI as
