@@ -19,7 +19,7 @@ namespace NorvoRio
 
             // The first text box that fails to convert throws and lands in the catch below. That
             // skips all later fields, SetGwDat and the save or send step, so nothing from this
-            // call reaches the device or the defaults.
+            // call reaches the device or the defaults. A save or send shows the error.
             try
             {
                 switch(index)
@@ -329,6 +329,7 @@ namespace NorvoRio
             catch (Exception e)
             {
                 Console.WriteLine("{0} Exception caught.", e);
+                if (write) MainForm.myMessageBox.Show(e.Message, Program.Texte.GetString("msg_str_caption_2"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
             }
         }//GetTabSetupValue
 
