@@ -170,10 +170,10 @@ namespace NorvoRio
 		/// </summary>
 		private int SetListViewSichtpr(Sichtpruefung[] str_array, bool check)
 		{
+			int max = 638;
 			try
 			{
 				int ListCounter = 0;
-				int max = 638;
 				listView_sichtpr.Items.Clear();
 				for (int a = 0; a < str_array.Length; a++)
 				{
@@ -200,7 +200,7 @@ namespace NorvoRio
 						{
 							// sicht_pr_ident holds 1-based identifiers that map to list positions,
 							// so ident 1 checks row 0; an identifier of 0 or beyond the row count
-							// throws, and the catch below then returns 0 as the column width.
+							// throws, and the catch below then returns the width estimated so far.
 							listView_sichtpr.Items[(System.Convert.ToInt16(sicht_pr_ident[i]) - 1)].Checked = true;
 						}
 					}
@@ -210,7 +210,7 @@ namespace NorvoRio
 			catch (Exception e)
 			{
 				Debug.WriteLine("\nFehler beim füllen der ListView: " + e.Message + "\n");
-				return 0;
+				return max;
 			}
 		}
 
