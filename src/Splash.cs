@@ -45,8 +45,8 @@ namespace NorvoRio
         }
 
         /// <summary>
-        /// Dispose() here runs on the finalizer thread, so it also reaches the overridden
-        /// Dispose(bool) from there.
+        /// Dispose(false) here runs on the finalizer thread, so managed controls are not
+        /// touched from there.
         /// </summary>
         ~Splash()
         {
@@ -57,7 +57,7 @@ namespace NorvoRio
             // application, should use a destructor to release resources.  
             // Screens that may be opened and closed multiple times should 
             // release their resources limited Dispose function below.
-            Dispose();
+            Dispose(false);
         }
 
         
