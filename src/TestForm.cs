@@ -229,12 +229,12 @@ namespace NorvoRio
         }
 
         /// <summary>
-        /// The finalizer calls Dispose on this form; this can run on the finalizer thread after the
-        /// form is gone.
+        /// The finalizer calls Dispose(false) on this form, so only unmanaged state is released when
+        /// it runs on the finalizer thread.
         /// </summary>
         ~TestForm()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
         #endregion
 
