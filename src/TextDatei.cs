@@ -35,7 +35,7 @@ namespace NorvoRio
     {
       try
       {
-        StreamWriter wr = new StreamWriter(sFilename, false);
+        StreamWriter wr = new StreamWriter(sFilename, false, Encoding.Default);
         wr.Write(sLines);
         wr.Close();
       }
@@ -48,7 +48,7 @@ namespace NorvoRio
     {
       try
       {
-        StreamWriter wr = new StreamWriter(sFilename, true);
+        StreamWriter wr = new StreamWriter(sFilename, true, Encoding.Default);
         wr.Write(sLines);
         wr.Close();
       }
@@ -134,7 +134,7 @@ namespace NorvoRio
       }
 
       // Unlike the other writers, failures here are not caught and reach the caller.
-      StreamWriter wr = new StreamWriter(sFilename);
+      StreamWriter wr = new StreamWriter(sFilename, false, Encoding.Default);
       wr.Write(localbuffer);
       wr.Close();
     }
