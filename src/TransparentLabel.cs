@@ -87,13 +87,20 @@ public class TransparentLabel : Control
                     // is drawn.
                     if (n == (Text.Length - 1))
                         nLastSpace = System.Convert.ToInt16(n + 1);
+                    // A stretch with no space or hyphen since the last break is cut before this
+                    // character.
+                    if (bBreakLine && nLastSpace < nLastBreak)
+                    {
+                        nLastSpace = System.Convert.ToInt16(n - 1);
+                        isBreak = true;
+                    }
                     // A hyphen stays on the line it ends, while a space is dropped.
                     if (isBreak && bBreakLine)
                         strOut = Text.Substring(nLastBreak, nLastSpace - nLastBreak + 1);
                     else
                         strOut = Text.Substring(nLastBreak, nLastSpace - nLastBreak);
-                    // The next line starts after the break character. A word with no space keeps
-                    // the old nLastSpace.
+                    // The next line starts after the break character. A word with no space is cut
+                    // before the current character.
                     nLastBreak = System.Convert.ToInt16(nLastSpace + 1);
                     isBreak = false;
                     SLabel = TGraphics.MeasureString(strOut, this.Font);
