@@ -723,6 +723,9 @@ namespace NorvoRio
 		private static extern IntPtr GetDC(IntPtr hwnd);
 
 		[DllImport("coredll.dll", SetLastError=true)]
+		private static extern int ReleaseDC(IntPtr hwnd, IntPtr hdc);
+
+		[DllImport("coredll.dll", SetLastError=true)]
 		private static extern int ExtEscape(IntPtr hdc, int nEscape, int cbInput, byte [] plszInData, int cbOutput, IntPtr lpszOutData);
 		#endregion
 
@@ -832,7 +835,7 @@ namespace NorvoRio
 			WDAPIStruct s = new WDAPIStruct();
 			// The name's characters are pinned so the kernel sees a fixed address. The handle from
 			// GCHandle.Alloc is not kept, so this method never frees it.
-			s.watchdog = GCHandle.Alloc( pszWatchDogName.ToCharArray(), GCHandleType.Pinned ).AddrOfPinnedObject();
+			s.watchdog = GCHandle.Alloc( (pszWatchDogName + "\0").ToCharArray(), GCHandleType.Pinned ).AddrOfPinnedObject();
 			s.dwPeriod = dwPeriod;
 			s.dwWait = dwWait;
 			s.dwDfltAction = dwDfltAction;
@@ -913,6 +916,7 @@ namespace NorvoRio
             // The return value of ExtEscape is not checked, so a failed set goes unnoticed by the
             // caller.
             ExtEscape(hdcScreen, CONTRASTCOMMAND, 8, sShortBuff, 0, IntPtr.Zero);
+            ReleaseDC(IntPtr.Zero, hdcScreen);
         }
 
         /// <summary>
@@ -927,7 +931,12 @@ namespace NorvoRio
             sShortBuff = new byte[8];
             sShortBuff[0] = (byte) ContrastCommand.ContrastGet;
             int iReturnValue;
-            iReturnValue = ExtEscape(hdcScreen, CONTRASTCOMMAND, 8, sShortBuff, 0, (IntPtr)BlightLevel);
+            IntPtr pOut = Marshal.AllocHGlobal(sizeof(short));
+            iReturnValue = ExtEscape(hdcScreen, CONTRASTCOMMAND, 8, sShortBuff, sizeof(short), pOut);
+            if (iReturnValue > 0)
+                BlightLevel = Marshal.ReadInt16(pOut);
+            Marshal.FreeHGlobal(pOut);
+            ReleaseDC(IntPtr.Zero, hdcScreen);
             return BlightLevel;
         }
 
@@ -963,6 +972,7 @@ namespace NorvoRio
 			// On the "on" path this is the only call. On the "off" path it sends the final off
 			// state.
 			ExtEscape(hdcScreen, SETPOWERMANAGEMENT, 12, buffDisable, 0, IntPtr.Zero);
+			ReleaseDC(IntPtr.Zero, hdcScreen);
 		}
 
 		#endregion

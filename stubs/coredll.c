@@ -618,6 +618,12 @@ EXPORT HANDLE GetDC(HANDLE hwnd)
     return &bildschirm;
 }
 
+EXPORT int ReleaseDC(HANDLE hwnd, HANDLE hdc)
+{
+    (void)hwnd; (void)hdc;
+    return 1;
+}
+
 EXPORT int ExtEscape(HANDLE hdc, int escape, int in_groesse, const unsigned char *in,
                      int out_groesse, void *out)
 {
