@@ -112,7 +112,7 @@ namespace NorvoRio
         }
         ~HilfeForm()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         /// <summary>

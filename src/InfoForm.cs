@@ -237,11 +237,12 @@ namespace NorvoRio
         }
 
         /// <summary>
-        /// The finalizer disposes the form. This runs on the finalizer thread.
+        /// The finalizer runs on the finalizer thread, so it takes the non-disposing path and leaves
+        /// the controls alone.
         /// </summary>
         ~InfoForm()
         {
-            this.Dispose();
+            this.Dispose(false);
         }
 
         /// <summary>

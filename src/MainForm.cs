@@ -621,7 +621,7 @@ namespace NorvoRio
 
         ~MainForm()
         {
-            Dispose();
+            Dispose(false);
         }
 
         public static void ProgEnde()

@@ -93,7 +93,7 @@ namespace NorvoRio
 
             ~MessWertAnzeige()
             {
-                base.Dispose();
+                Dispose(false);
             }
             
             private void MessWertAnzeige_Load(object sender, System.EventArgs e)

@@ -32,7 +32,7 @@ namespace NorvoRio
 
         ~PrueflingsAuswahl() 
         { 
-            Dispose(); 
+            Dispose(false); 
         }
 
         private void PrueflingsAuswahl_Load(object sender, EventArgs e)
