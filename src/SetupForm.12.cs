@@ -196,8 +196,9 @@ namespace NorvoRio
                                 // The ID is removed from the list and the first entry is selected
                                 // with the handler detached, so this reset does not start another
                                 // lookup (under Mono removing the selected entry selects another).
-                                // This throws if the list is now empty.
-                                this.comboBox_ident_nr.SelectedIndex = 0;
+                                // Nothing is selected if the list is now empty.
+                                if (this.comboBox_ident_nr.Items.Count > 0)
+                                    this.comboBox_ident_nr.SelectedIndex = 0;
                                 this.comboBox_ident_nr.SelectedIndexChanged += new System.EventHandler(this.comboBox_ident_nr_SelectedIndexChanged);
                             }
                         }
@@ -443,12 +444,17 @@ namespace NorvoRio
 
         private void textBox_ger_pnenn_TextChanged(object sender, System.EventArgs e)
         {
-            // Convert.ToSingle throws on non-numeric text, and nothing here catches that
-            // exception.
-            if (this.textBox_ger_pnenn.Text != "")
-                MainForm.eingabe_zusatzdat.p_nenn = Convert.ToSingle(this.textBox_ger_pnenn.Text);
-            else
-                MainForm.eingabe_zusatzdat.p_nenn = 0.0f;
+            // Incomplete numeric input, such as a lone decimal separator, keeps the previous value.
+            try
+            {
+                if (this.textBox_ger_pnenn.Text != "")
+                    MainForm.eingabe_zusatzdat.p_nenn = Convert.ToSingle(this.textBox_ger_pnenn.Text);
+                else
+                    MainForm.eingabe_zusatzdat.p_nenn = 0.0f;
+            }
+            catch
+            {
+            }
         }
 
         /// <summary>
