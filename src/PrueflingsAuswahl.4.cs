@@ -510,7 +510,8 @@ namespace NorvoRio
                 // the handler stays registered exactly once.
                 this.comboBox_ident_nr.SelectedIndexChanged -= new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
                 //Einen Gültigen Index in die Anzeigezeile der Combobox schreiben
-                comboBox_ident_nr.SelectedIndex = 0;
+                if (comboBox_ident_nr.Items.Count > 0)
+                    comboBox_ident_nr.SelectedIndex = 0;
                 this.comboBox_ident_nr.SelectedIndexChanged += new EventHandler(comboBox_ident_nr_SelectedIndexChanged);
                 #endregion
 
