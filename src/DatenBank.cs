@@ -664,7 +664,7 @@ namespace NorvoRio
                     // The localized "show all" entry and null both disable the department filter.
                     if ((abteilung != null) && (abteilung != Program.Texte.GetString("auto_frm_alle_anzeigen")))
                     {
-                        com.CommandText += "and Geraete_Abteilung = @abteilung";
+                        com.CommandText += " and Geraete_Abteilung = @abteilung";
                         com.Parameters.AddWithValue("@abteilung", abteilung);
                     }
 
@@ -675,9 +675,9 @@ namespace NorvoRio
                         // in the middle, as in "A%B", still gives an exact match. The search text
                         // always goes in as a parameter.
                         if ((such_str.IndexOf('%') == 0) || (such_str.IndexOf('%') == (such_str.Length - 1)) || (such_str.IndexOf('_') >= 0))
-                            com.CommandText += "and Geraete_ID LIKE @such_str";
+                            com.CommandText += " and Geraete_ID LIKE @such_str";
                         else
-                            com.CommandText += "and Geraete_ID = @such_str";
+                            com.CommandText += " and Geraete_ID = @such_str";
                         com.Parameters.AddWithValue("@such_str", such_str);
                     }
 
@@ -801,16 +801,16 @@ namespace NorvoRio
 
                     if ((abteilung != null) && (abteilung != Program.Texte.GetString("auto_frm_alle_anzeigen")))
                     {
-                        com.CommandText += "and Geraete_Abteilung = @abteilung";
+                        com.CommandText += " and Geraete_Abteilung = @abteilung";
                         com.Parameters.AddWithValue("@abteilung", abteilung);
                     }
 
                     if (such_str != "")
                     {
                         if ((such_str.IndexOf('%') == 0) || (such_str.IndexOf('%') == (such_str.Length - 1)) || (such_str.IndexOf('_') >= 0))
-                            com.CommandText += "and Geraete_ID LIKE @such_str";
+                            com.CommandText += " and Geraete_ID LIKE @such_str";
                         else
-                            com.CommandText += "and Geraete_ID = @such_str";
+                            com.CommandText += " and Geraete_ID = @such_str";
                         com.Parameters.AddWithValue("@such_str", such_str);
                     }
 
