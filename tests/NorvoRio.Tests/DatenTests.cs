@@ -75,6 +75,15 @@ namespace NorvoRio.Tests
                 Assert.Equal("Prüfdienst Nord & Söhne", IniConfig.PrueferFirma);
                 Assert.Contains("Prüfdienst Nord &amp; Söhne", File.ReadAllText(xml));
 
+                // An older file without DateNextTest: the values after it are still read.
+                doc.Load(xml);
+                XmlNode datum = doc.SelectSingleNode("/c:IniConfig/c:SystemDat/c:DateNextTest", ns);
+                datum.ParentNode.RemoveChild(datum);
+                doc.SelectSingleNode("/c:IniConfig/c:SerPcPort/c:BaudratePcPort", ns).InnerText = "38400";
+                doc.Save(xml);
+                IniConfig.ReadIniFile();
+                Assert.Equal(38400, IniConfig.BaudratePcPort);
+
                 IniConfig.PrueferFirma = alteFirma;
                 IniConfig.BaudratePcPort = alteBaudrate;
             }

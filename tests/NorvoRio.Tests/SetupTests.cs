@@ -149,6 +149,59 @@ namespace NorvoRio.Tests
             Assert.Equal(datum.AddMilliseconds(-250), gelesen.Ergebnisse.pr_datum);
         }
 
+        // A customer and devices with their next test dates, stored as Setup does.
+        private static long KundeMitGeraeten(DatenBank db, string name, params object[] ident_und_datum)
+        {
+            KundenDat kunde = new KundenDat();
+            kunde.name = name; kunde.strasse = ""; kunde.plz = "";
+            ComboBox kunden = new ComboBox();
+            Assert.True(db.DBAddNewKundeDB("werk", ref kunden, kunde, new KundenDat()));
+            long kunden_index = Convert.ToInt64(db.DBGetKundenRowsByName("werk", name)["Kunden_Index"]);
+            for (int i = 0; i < ident_und_datum.Length; i += 2)
+            {
+                GeraeteDat geraet = MainForm.myDaten.GetGeraeteDat();
+                geraet.ident_nr = (string)ident_und_datum[i]; geraet.bezeichnung = "Bohrmaschine"; geraet.hersteller = ""; geraet.serien_nr = "";
+                geraet.abteilung = ""; geraet.bemerkung = ""; geraet.pr_ablauf_name = "VDE 0701-0702 SK I"; geraet.pr_ablauf_index = 1; geraet.pruefintervall = 12;
+                geraet.pr_datum = Konstanten.MYNULLDATE; geraet.next_pruefung = (DateTime)ident_und_datum[i + 1];
+                Assert.True(db.DBSetZalsazoGeraete("werk", ref geraet, kunden_index));
+            }
+            return kunden_index;
+        }
+
+        // Job 7: AutoForm's due-date filter lists the devices whose next test falls on or before
+        // the picked day, and the search finds a device among them.
+        [Fact]
+        public void Faellige_Geraete_bis_zum_gewaehlten_Tag()
+        {
+            DatenBank db = OhneSplash();
+            NeueDatenbank("werk");
+            KundeMitGeraeten(db, "Muster GmbH", "F1", new DateTime(2027, 1, 10), "F2", new DateTime(2027, 6, 1), "F3", new DateTime(2028, 1, 10));
+
+            // The department box's text goes along, as AutoForm passes it: here empty.
+            ComboBox liste = new ComboBox();
+            DataRow kunde = db.DBGetKundenRowsByName("werk", "Muster GmbH");
+            db.DBSetComboBoxIdentNr(ref liste, "werk", "", null, new DateTime(2027, 6, 1), DateTime.MinValue, kunde, "", 0, false, false);
+            Assert.Equal(new[] { "F1", "F2" }, liste.Items.Cast<object>().Select(o => o.ToString()).ToArray());
+            // The search field with the department and date filters.
+            db.DBSetComboBoxIdentNr(ref liste, "werk", "", null, new DateTime(2027, 6, 1), DateTime.MinValue, kunde, "F2", 0, false, false);
+            Assert.Equal(new[] { "F2" }, liste.Items.Cast<object>().Select(o => o.ToString()).ToArray());
+        }
+
+        // Job 8: deleting a device takes it from its own customer only; another customer's device
+        // with the same ident number stays.
+        [Fact]
+        public void Geraet_loeschen_laesst_gleiche_Identnummer_beim_anderen_Kunden()
+        {
+            DatenBank db = OhneSplash();
+            NeueDatenbank("werk");
+            long a = KundeMitGeraeten(db, "Kunde A", "G1", new DateTime(2027, 1, 10));
+            long b = KundeMitGeraeten(db, "Kunde B", "G1", new DateTime(2027, 1, 10));
+
+            Assert.True(db.DBDelZalsazoGeraete("G1", a, "werk"));
+            Assert.Null(db.DBGetGeraeteRowsIndexByName("werk", "G1", a));
+            Assert.NotNull(db.DBGetGeraeteRowsIndexByName("werk", "G1", b));
+        }
+
         // Job 9: each database opened after another one is copied to <name>_Backup.nnn; the
         // counter runs 001..005 and then takes the oldest slot again.
         [Fact]

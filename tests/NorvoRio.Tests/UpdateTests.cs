@@ -262,5 +262,30 @@ namespace NorvoRio.Tests
                 Assert.Equal(new List<string> { Program.Texte.GetString("msg_str_35"), Program.Texte.GetString("msg_str_64"),
                                                 Program.Texte.GetString("msg_str_41") }, meldungen);
         }
+
+        // Job 22: a firmware line that the bootloader leaves unanswered fails after the reply
+        // time, so ControllerProgForm sends it again instead of waiting for ever.
+        [Fact]
+        public void Flashzeile_ohne_Antwort_laeuft_ab()
+        {
+            using (Messgeraet mu = new Messgeraet())
+            {
+                MainForm.myMessPort.SerMessPortDispose();
+                MainForm.myMessPort.CreateMessPort();
+                MainForm.myMessPort.FlashFlag = true;
+                try
+                {
+                    MainForm.myMessPort.WriteString(":00000001FF");
+                    System.Threading.Tasks.Task<bool> antwort = System.Threading.Tasks.Task.Run(() => MainForm.myMessPort.Flash_OK());
+                    Assert.True(antwort.Wait(5000));
+                    Assert.False(antwort.Result);
+                }
+                finally
+                {
+                    MainForm.myMessPort.FlashFlag = false;
+                    MainForm.myMessPort.SerMessPortDispose();
+                }
+            }
+        }
     }
 }
