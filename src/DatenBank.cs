@@ -573,8 +573,8 @@ namespace NorvoRio
                     // tests on or after that day.
                     if (pruef_date != DateTime.MinValue)
                     {
-                        string _datum = pruef_date.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Ergebnisse_Datum >= CONVERT(DATETIME, '" + _datum + "', 104)";
+                        com.Parameters.AddWithValue("@pruef_date", pruef_date.Date);
+                        com.CommandText += " and Ergebnisse_Datum >= @pruef_date";
                     }
 
                     com.CommandText += " ORDER BY Ergebnisse_Datum DESC";
@@ -664,7 +664,7 @@ namespace NorvoRio
                     // The localized "show all" entry and null both disable the department filter.
                     if ((abteilung != null) && (abteilung != Program.Texte.GetString("auto_frm_alle_anzeigen")))
                     {
-                        com.CommandText += "and Geraete_Abteilung = @abteilung";
+                        com.CommandText += " and Geraete_Abteilung = @abteilung";
                         com.Parameters.AddWithValue("@abteilung", abteilung);
                     }
 
@@ -675,9 +675,9 @@ namespace NorvoRio
                         // in the middle, as in "A%B", still gives an exact match. The search text
                         // always goes in as a parameter.
                         if ((such_str.IndexOf('%') == 0) || (such_str.IndexOf('%') == (such_str.Length - 1)) || (such_str.IndexOf('_') >= 0))
-                            com.CommandText += "and Geraete_ID LIKE @such_str";
+                            com.CommandText += " and Geraete_ID LIKE @such_str";
                         else
-                            com.CommandText += "and Geraete_ID = @such_str";
+                            com.CommandText += " and Geraete_ID = @such_str";
                         com.Parameters.AddWithValue("@such_str", such_str);
                     }
 
@@ -685,16 +685,16 @@ namespace NorvoRio
                     // next test is due on or before that day.
                     if (next_test != DateTime.MinValue)
                     {
-                        string datum = next_test.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Datum_Naechste_Pruefung <= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@next_test", next_test.Date);
+                        com.CommandText += " and Geraete_Datum_Naechste_Pruefung <= @next_test";
                     }
 
                     // DateTime.MinValue disables this filter. Any other date keeps devices tested
                     // on or after that day.
                     if (pruef_date != DateTime.MinValue)
                     {
-                        string datum = pruef_date.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Pruefdatum >= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@pruef_date", pruef_date.Date);
+                        com.CommandText += " and Geraete_Pruefdatum >= @pruef_date";
                     }
 
                     com.CommandText += " ORDER BY Geraete_ID";
@@ -801,29 +801,29 @@ namespace NorvoRio
 
                     if ((abteilung != null) && (abteilung != Program.Texte.GetString("auto_frm_alle_anzeigen")))
                     {
-                        com.CommandText += "and Geraete_Abteilung = @abteilung";
+                        com.CommandText += " and Geraete_Abteilung = @abteilung";
                         com.Parameters.AddWithValue("@abteilung", abteilung);
                     }
 
                     if (such_str != "")
                     {
                         if ((such_str.IndexOf('%') == 0) || (such_str.IndexOf('%') == (such_str.Length - 1)) || (such_str.IndexOf('_') >= 0))
-                            com.CommandText += "and Geraete_ID LIKE @such_str";
+                            com.CommandText += " and Geraete_ID LIKE @such_str";
                         else
-                            com.CommandText += "and Geraete_ID = @such_str";
+                            com.CommandText += " and Geraete_ID = @such_str";
                         com.Parameters.AddWithValue("@such_str", such_str);
                     }
 
                     if (next_test != DateTime.MinValue)
                     {
-                        string datum = next_test.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Datum_Naechste_Pruefung <= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@next_test", next_test.Date);
+                        com.CommandText += " and Geraete_Datum_Naechste_Pruefung <= @next_test";
                     }
 
                     if (pruef_date != DateTime.MinValue)
                     {
-                        string datum = pruef_date.ToString("dd.MM.yyyy");
-                        com.CommandText += "and Geraete_Pruefdatum >= CONVERT(DATETIME, '" + datum + "', 104)";
+                        com.Parameters.AddWithValue("@pruef_date", pruef_date.Date);
+                        com.CommandText += " and Geraete_Pruefdatum >= @pruef_date";
                     }
 
                     com.CommandText += " ORDER BY Geraete_ID";
