@@ -3,9 +3,9 @@
 // program already works with, taken from
 //   SysConst (NachKennerStData.cs)            - skl/sl/mess/riso/vde751/rcd status bits of SteuerDat,
 //   ConstGerEinstellung (ZalsazoDat.cs)      - bits of IniConfig.SystemEinstellung,
-//   ConstPruefablauf (ZalsazoDat.cs)         - bits of pr_ablauf (SetupForm.11, AutoForm.4/5, MainForm),
+//   ConstPruefablauf (ZalsazoDat.cs)         - bits of pr_ablauf (SetupForm.Einstellbits, AutoForm.Pruefablauf/Pruefoptionen, MainForm),
 // and checked against the literal masks the other forms pass to Daten.Set/Clr/Check*Status
-// (MainForm, AutoForm.4/5, TestForm.3/6, HilfeForm, MyTime).
+// (MainForm, AutoForm.Pruefablauf/Pruefoptionen, TestForm.Pruefablauf/Anzeige, HilfeForm, MyTime).
 
 namespace ClassLib_ST760
 {
@@ -47,7 +47,7 @@ namespace ClassLib_ST760
         PABL_CF_BIT_MASKE = SysConst.CF_ON,                 // 0x04
         PABL_DEFI_BIT_MASKE = SysConst.DEFI_ON,             // 0x08
 
-        //--- rcd_status (Set/Clr/CheckRcdStatus); AutoForm.5 sets the same words as literals ---
+        //--- rcd_status (Set/Clr/CheckRcdStatus); AutoForm.Pruefoptionen sets the same words as literals ---
         STROM_ART_WS = SysConst.RCD_ON,                     // 0x02
         RCD_2POLIG = SysConst.PRCD_2_POL_ON,                // 0x04
         RCD_3POLIG = SysConst.PRCD_3_POL_ON,                // 0x08
@@ -84,7 +84,7 @@ namespace ClassLib_ST760
     }
 
     /// <summary>
-    /// Bits of the setting word IniConfig.SystemEinstellung (CheckSysEinstellung), as SetupForm.11
+    /// Bits of the setting word IniConfig.SystemEinstellung (CheckSysEinstellung), as SetupForm.Einstellbits
     /// packs them.
     /// </summary>
     public enum SystemKonstanten : ulong

@@ -3,7 +3,7 @@
 // NachKennerOkConst (NachKennerPcData.cs); they agree with the literal ids and masks the callers
 // pass to ReadDaten (1/1, 16/0x40000, 29/0x8000, 47/0x800, 112/0x800000), with the write ids
 // (id | 0x80) of SendSteuerDat (reply 0x81) and Send*GwDat (3, 4, 6, 7, 8, 9, 10, 18), and with
-// the ClrNachrOK masks of TestForm.6.
+// the ClrNachrOK masks of TestForm.Anzeige.
 
 /// <summary>
 /// First byte of a frame. A request for data is sent with the plain id and answered with the same

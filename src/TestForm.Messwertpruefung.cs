@@ -9,7 +9,7 @@ namespace NorvoRio
         /// <summary>
         /// Measured-value blocks: the id ReadDaten requests (ST_Ausw_Protokoll, NachKennerConst) and,
         /// as second argument, the acknowledge bit it waits for (Nachrichten_ok, NachKennerOkConst),
-        /// the same pairs TestForm.6 clears with ClrNachrOK. The payload lengths are those of the
+        /// the same pairs TestForm.Anzeige clears with ClrNachrOK. The payload lengths are those of the
         /// Daten.Write*MwDat method that parses the reply.
         /// </summary>
         private const byte _UnitID_RSL = (byte)ST_Ausw_Protokoll.sRead_RSL;                     // RSLMwDat, 40 Bytes
