@@ -8,7 +8,7 @@ using Xunit;
 namespace NorvoRio.Tests
 {
     /// <summary>
-    /// The platform under the program (issue 3): a frame on the serial path reaches
+    /// The platform under the program: a frame on the serial path reaches
     /// SeriellerMessPort's parser, and DigitalIO reads the mains bit of DIO port A6.
     /// </summary>
     [Collection("Programmzustand")]

@@ -284,7 +284,7 @@ namespace NorvoRio.Tests
             Assert.True(Convert.ToBoolean(tabelle.Rows[1]["Ungueltig"]));
         }
 
-        // Job 17 (issue 24): the editor's save, twice with Ja, keeps the user's steps in the editor
+        // Job 17: the editor's save, twice with Ja, keeps the user's steps in the editor
         // and in the database while the device panel shows a device of a fixed sequence.
         [Fact]
         public void Pruefablauf_speichern_behaelt_eigene_Schritte()
