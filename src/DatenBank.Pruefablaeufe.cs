@@ -429,10 +429,11 @@ namespace NorvoRio
                 sqlq = "SELECT * FROM Pruefung Where " + where_abl0;
                 myDataRow0 = getDatarowSQLite(sqlq, "Pruefung", path_datenbank);
                 // An existing sequence also needs its Grenzwerte row. If that row is missing,
-                // nothing is written and the method returns false.
+                // nothing is written and the method returns false. It is looked up by the ID of
+                // the row found, so a sequence matched by name (ID 0) finds its limits too.
                 if (myDataRow0 != null)
                 {
-                    where_abl1 = "Pruefung_Index =\"" + pr_ablauf_id.ToString() + "\"";
+                    where_abl1 = "Pruefung_Index =\"" + myDataRow0["Pruefung_ID"].ToString() + "\"";
                     sqlq = "SELECT * FROM Grenzwerte Where " + where_abl1;
                     myDataRow1 = getDatarowSQLite(sqlq, "Pruefung", path_datenbank);
                 }

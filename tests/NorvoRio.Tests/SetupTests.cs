@@ -271,6 +271,13 @@ namespace NorvoRio.Tests
             Assert.True(db.DBGetPruefAblaufDat("Mein Ablauf", ref gelesen, ref gw_gelesen, pfad));
             Assert.Equal(0.5f, gw_gelesen.RSLGwDat.gw_rsl);
 
+            // Saved once more under its name with ID 0, as a second Speichern after Neu does.
+            gw.RSLGwDat.gw_rsl = 0.7f;
+            Assert.True(db.DBSetPruefAblaufDat("Mein Ablauf", 0, zweiter, gw, db.DBSetDatenBankPath(IniConfig.DatenbankName)));
+            Assert.True(db.DBGetPruefAblaufDat("Mein Ablauf", ref gelesen, ref gw_gelesen, pfad));
+            Assert.Equal(zweiter, gelesen);
+            Assert.Equal(0.7f, gw_gelesen.RSLGwDat.gw_rsl);
+
             // The fixed sequence of the same standard is protected by name.
             Assert.True(db.DBCheckPruefAblaufFest("VDE 0701-0702 SK I", 0));
             Assert.False(db.DBCheckPruefAblaufFest("Zweiter", 0));
