@@ -465,15 +465,22 @@ namespace NorvoRio
         private void textBox_gw_leit_laenge_TextChanged(object sender, System.EventArgs e)
         {
             // Rleitkontrolle
-            if (this.textBox_gw_leit_laenge.Text != "" &&
-                this.textBox_gw_leit_quersch.Text != "" &&
-                this.textBox_gw_anz_leiter.Text != "" &&
-                Convert.ToSingle(this.textBox_gw_leit_quersch.Text) > 0.0f)
+            // Incomplete numeric input, such as a lone decimal separator, keeps the previous value.
+            try
             {
-                // Rleit = (Anzahl der Teilleiter * Länge der Schutzleitung in m)/(56 x Querschnitt der geprüften Schutzleitung in mm )
-                float Rleit = ((Convert.ToSingle(this.textBox_gw_leit_laenge.Text) * Convert.ToSingle(this.textBox_gw_anz_leiter.Text)) /
-                              (56.0f * Convert.ToSingle(this.textBox_gw_leit_quersch.Text)));
-                this.textBox_gw_rleitung.Text = Rleit.ToString();
+                if (this.textBox_gw_leit_laenge.Text != "" &&
+                    this.textBox_gw_leit_quersch.Text != "" &&
+                    this.textBox_gw_anz_leiter.Text != "" &&
+                    Convert.ToSingle(this.textBox_gw_leit_quersch.Text) > 0.0f)
+                {
+                    // Rleit = (Anzahl der Teilleiter * Länge der Schutzleitung in m)/(56 x Querschnitt der geprüften Schutzleitung in mm )
+                    float Rleit = ((Convert.ToSingle(this.textBox_gw_leit_laenge.Text) * Convert.ToSingle(this.textBox_gw_anz_leiter.Text)) /
+                                  (56.0f * Convert.ToSingle(this.textBox_gw_leit_quersch.Text)));
+                    this.textBox_gw_rleitung.Text = Rleit.ToString();
+                }
+            }
+            catch
+            {
             }
         }
 
@@ -484,18 +491,25 @@ namespace NorvoRio
         private void textBox_gw_rsl_leit_quersch_TextChanged(object sender, System.EventArgs e)
         {
             // Rsl
-            if (this.textBox_gw_rsl_laeng.Text != "" &&
-                this.textBox_gw_rsl_leit_quersch.Text != "" &&
-                Convert.ToSingle(this.textBox_gw_rsl_leit_quersch.Text) > 1.5f)
+            // Incomplete numeric input, such as a lone decimal separator, keeps the previous value.
+            try
             {
-                float Rsl = (Convert.ToSingle(this.textBox_gw_rsl_laeng.Text) / (56.0f * Convert.ToSingle(this.textBox_gw_rsl_leit_quersch.Text)));
-                this.textBox_gw_rsl_701_702.Text = Rsl.ToString("0.###");
-                this.textBox_gw_rsl_751.Text = Rsl.ToString("0.###");
+                if (this.textBox_gw_rsl_laeng.Text != "" &&
+                    this.textBox_gw_rsl_leit_quersch.Text != "" &&
+                    Convert.ToSingle(this.textBox_gw_rsl_leit_quersch.Text) > 1.5f)
+                {
+                    float Rsl = (Convert.ToSingle(this.textBox_gw_rsl_laeng.Text) / (56.0f * Convert.ToSingle(this.textBox_gw_rsl_leit_quersch.Text)));
+                    this.textBox_gw_rsl_701_702.Text = Rsl.ToString("0.###");
+                    this.textBox_gw_rsl_751.Text = Rsl.ToString("0.###");
+                }
+                else
+                {
+                    this.textBox_gw_rsl_701_702.Text = 0.3f.ToString("0.###");
+                    this.textBox_gw_rsl_751.Text = 0.3f.ToString("0.###");
+                }
             }
-            else
+            catch
             {
-                this.textBox_gw_rsl_701_702.Text = 0.3f.ToString("0.###");
-                this.textBox_gw_rsl_751.Text = 0.3f.ToString("0.###");
             }
         }
 

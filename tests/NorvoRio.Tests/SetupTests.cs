@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -404,6 +405,29 @@ namespace NorvoRio.Tests
                 object[] args = { 0ul };
                 Aufruf(setup, "SetPruefAblauf", args);
                 Assert.Equal(maske, (ulong)args[0]);
+            }
+        }
+
+        // Job 10: the RPE and cable tabs work the lead resistance out of length and cross-section;
+        // a lone decimal separator, typed on the way to a number, keeps the old value.
+        [Fact]
+        public void Leitungswiderstand_aus_Laenge_und_Querschnitt()
+        {
+            string trenner = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator;
+            using (SetupForm setup = new SetupForm())
+            {
+                ((TextBox)Feld(setup, "textBox_gw_rsl_laeng")).Text = "10";
+                TextBox quersch = (TextBox)Feld(setup, "textBox_gw_rsl_leit_quersch");
+                quersch.Text = trenner;
+                quersch.Text = (2.5f).ToString();
+                Assert.Equal((10f / (56f * 2.5f)).ToString("0.###"), ((TextBox)Feld(setup, "textBox_gw_rsl_701_702")).Text);
+
+                ((TextBox)Feld(setup, "textBox_gw_leit_quersch")).Text = (1.5f).ToString();
+                ((TextBox)Feld(setup, "textBox_gw_anz_leiter")).Text = "2";
+                TextBox laenge = (TextBox)Feld(setup, "textBox_gw_leit_laenge");
+                laenge.Text = trenner;
+                laenge.Text = "5";
+                Assert.Equal((5f * 2f / (56f * 1.5f)).ToString(), ((TextBox)Feld(setup, "textBox_gw_rleitung")).Text);
             }
         }
 
