@@ -192,11 +192,11 @@ namespace NorvoRio
             {
                 MainForm.myDrucker.WriteString(Program.Texte.GetString("test_frm_ifehler_str") + ":");
                 MainForm.myDrucker.SetHorizTab(15);
-                // When bit 0x20 is active and the reading is below 25 mA, the value gets a "<"
-                // prefix. Otherwise 25 mA or more gets ">". The ">" branch is reached only when
-                // the first condition fails.
-                if ((((myErgebnisse.pr_ablauf & 0x20) == 0x20) && ((mypr_ablauf_test & 0x20) == 0x20)) && myMwDaten.IABLMwDat.mw_iabl_rms_peak < 25.0F)
-                    MainForm.myDrucker.WriteString("<" + myMwDaten.IABLMwDat.mw_iabl_rms_peak.ToString("#0.000 mA"));
+                // The floor rule of the leakage line below: with bit 0x20 active, readings below
+                // i_dif print as "<" i_dif. Otherwise 25 mA or more gets ">". The ">" branch is
+                // reached only when the first condition fails.
+                if ((((myErgebnisse.pr_ablauf & 0x20) == 0x20) && ((mypr_ablauf_test & 0x20) == 0x20)) && myMwDaten.IABLMwDat.mw_iabl_rms_peak < i_dif)
+                    MainForm.myDrucker.WriteString("<" + i_dif.ToString("#0.000 mA"));
                 else if (myMwDaten.IABLMwDat.mw_iabl_rms_peak >= 25.0F)
                     MainForm.myDrucker.WriteString(">" + myMwDaten.IABLMwDat.mw_iabl_rms_peak.ToString("#0.000 mA"));
                 else

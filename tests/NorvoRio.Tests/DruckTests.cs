@@ -98,13 +98,14 @@ namespace NorvoRio.Tests
                     MainForm.myDaten.SetGeraeteDat(geraet);
                     Ergebnisse ergebnisse = MainForm.myDaten.GetErgebnisse();
                     ergebnisse.pr_datum = DateTime.Now;
-                    ergebnisse.pr_ablauf = 0x0004;
+                    ergebnisse.pr_ablauf = 0x0024;
                     MainForm.myDaten.SetErgebnisse(ergebnisse);
                     MwDat mw = MainForm.myDaten.GetMwDat();
                     mw.RSLMwDat.mw_rsl_peak = 0.123f;
                     mw.RSLMwDat.gw_rsl = 0.3f;
+                    mw.IABLMwDat.mw_iabl_rms_peak = 0.5f;   // fault current, well below 25 mA
                     MainForm.myDaten.SetMwDat(mw);
-                    Aufruf(anzeige, "ErgebnisDrucken", MainForm.myDaten.GetGeraeteDat(), 0ul, 0x0004ul);
+                    Aufruf(anzeige, "ErgebnisDrucken", MainForm.myDaten.GetGeraeteDat(), 0ul, 0x0024ul);
                 }
                 finally
                 {
@@ -114,6 +115,9 @@ namespace NorvoRio.Tests
                 // On the ident line itself: the barcode at the end of the protocol holds it as well.
                 Assert.Matches(Regex.Escape(Program.Texte.GetString("setup_frm_label_ger_ident_nr") + ":") + ".*PROT-4711", ausdruck);
                 Assert.Contains((0.123f).ToString("#0.000") + " Ω", ausdruck);
+                // The reading itself, not marked as an upper bound.
+                Assert.Contains((0.5f).ToString("#0.000 mA"), ausdruck);
+                Assert.DoesNotContain("<" + (0.5f).ToString("#0.000 mA"), ausdruck);
             }
         }
 
