@@ -845,10 +845,10 @@ namespace NorvoRio
                             if (__SDCardStateChangedEvent != null) __SDCardStateChangedEvent.Invoke(((buffer[20] != 0) ? true : false));
                             break;
                         case "HID1:":
-                            if (__KeyBoardStatechangedEvent != null) __KeyBoardStatechangedEvent.Invoke(((buffer[20] != 0) ? true : false));
+                            if (__MouseStateChangedEvent != null) __MouseStateChangedEvent.Invoke(((buffer[20] != 0) ? true : false));
                             break;
                         case "KBD1:":
-                            if (__MouseStateChangedEvent != null) __MouseStateChangedEvent.Invoke(((buffer[20] != 0) ? true : false));
+                            if (__KeyBoardStatechangedEvent != null) __KeyBoardStatechangedEvent.Invoke(((buffer[20] != 0) ? true : false));
                             break;
                     }
                 }
