@@ -506,15 +506,14 @@ namespace NorvoRio
                     SetTestPruefAblauf(test_kenn);  //Setzen der TestPruefAblauf Kontrollbits  
                 }
                 MainForm.StartPruefSchleife();
-                // Pumps pending window messages so the label and visibility changes above are
-                // drawn before the measurement begins; any handler that runs here still sees
-                // form_in_aktion as false.
-                Application.DoEvents();
-                // Set after StartPruefSchleife and DoEvents but before MessungStart, so an
+                // Set after StartPruefSchleife but before DoEvents and MessungStart, so an
                 // Activated event raised while messages are pumped, or during MessungStart, skips
                 // the setup block instead of clearing the fields and starting the measurement a
                 // second time.
                 form_in_aktion = true;
+                // Pumps pending window messages so the label and visibility changes above are
+                // drawn before the measurement begins.
+                Application.DoEvents();
                 MessungStart(test_kenn);
             }
             // Runs on every activation, including those that skip the setup above.
