@@ -48,7 +48,6 @@ namespace NorvoRio
             private string[] m_astrPassword;
             private byte[] m_abytPassword;
             private string m_strPassword;
-            private System.Security.Cryptography.MD5 md5Hasher;
             public SecretPasswordList()
             {
                 m_astrPassword = new string[MAX_NUMBER_OF_USERS];
@@ -57,7 +56,6 @@ namespace NorvoRio
                 {
                     m_astrPassword[j] = "";
                 }
-                md5Hasher = MD5.Create();
             }
 
             public string this[int index]
@@ -80,18 +78,24 @@ namespace NorvoRio
             }
 
             // 'hier wird das plain Password eingegeben, und wird in SecretPassword umgewandelt
+            // The secret is "salt:hash": PBKDF2 with a random 16-byte salt per password.
             public void GenerateSecretPassword(string password, int index)
             {
-                m_abytPassword = md5Hasher.ComputeHash(Encoding.Default.GetBytes(password));
-                m_strPassword = Convert.ToBase64String(m_abytPassword);
+                Rfc2898DeriveBytes pbkdf2 = new Rfc2898DeriveBytes(password, 16, 10000);
+                m_abytPassword = pbkdf2.GetBytes(20);
+                m_strPassword = Convert.ToBase64String(pbkdf2.Salt) + ":" + Convert.ToBase64String(m_abytPassword);
                 m_lApplicationConfig_User_SecretPassword[index] = m_strPassword;
             }
 
             // 'hier wird das plain Password abgeglichen
             public bool CompareSecretPassword(string password, int index)
             {
-                m_abytPassword = md5Hasher.ComputeHash(Encoding.Default.GetBytes(password));
-                m_strPassword = Convert.ToBase64String(m_abytPassword);
+                // An empty entry (no password set) never matches, as before.
+                string[] teile = m_lApplicationConfig_User_SecretPassword[index].Split(':');
+                if (teile.Length != 2)
+                    return false;
+                m_abytPassword = new Rfc2898DeriveBytes(password, Convert.FromBase64String(teile[0]), 10000).GetBytes(20);
+                m_strPassword = teile[0] + ":" + Convert.ToBase64String(m_abytPassword);
                 if (m_lApplicationConfig_User_SecretPassword[index] == m_strPassword)
                 {
                     return true;
