@@ -652,7 +652,8 @@ namespace NorvoRio
 
                 while (myReader.Read())
                 {
-                    // As when the results are saved: a passed item holds its ident number, a failed one 0.
+                    // As when the results are saved: a passed item holds its ident number, a failed
+                    // one 0.
                     geraeteDat.sicht_pr_ok[i] = (Convert.ToInt32(myReader["Ergebnis"]) != 0) ? Convert.ToUInt32(myReader["Sichtpruefung_ID"]) : 0;
                     geraeteDat.sicht_pr_pruef[i++] = Convert.ToUInt32(myReader["Sichtpruefung_ID"]);
                     geraeteDat.sicht_pr_status = Convert.ToUInt32(myReader["Kundenspezifisch"]);

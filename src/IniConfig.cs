@@ -3,7 +3,6 @@ using System.Xml;
 using System.IO.Ports;
 using System.Diagnostics; //Debug.WriteLine
 using System.Security.Cryptography;
-using System.Text;
 
 namespace NorvoRio
 {
